@@ -10,7 +10,7 @@ namespace MomentConnectionsManager.Services
     /// Renders the end-plate connection sketch as a fixed 240 x 240 bitmap. The caller owns the
     /// returned image and must dispose it.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         public System.Drawing.Image Graph5_EndPlate(MomentConnectionsModel _momentConnectionsModel, Int32 currentDPI)
         {

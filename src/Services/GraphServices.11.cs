@@ -1,4 +1,3 @@
-using MomentConnectionsManager.Helpers;
 using MomentConnectionsManager.Models;
 using System;
 using System.Drawing;

@@ -11,7 +11,7 @@ namespace MomentConnectionsManager.Services
     /// Builds the two bitmaps for the moment-connection screens: a scaled plan sketch of the
     /// beam-to-column end plate joint and a pass/fail design summary.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         public Image Graph6_EndPlate(MomentConnectionsModel _momentConnectionsModel, int currentDPI)
         {

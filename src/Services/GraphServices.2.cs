@@ -11,7 +11,7 @@ namespace MomentConnectionsManager.Services
     /// the model are the two Geometry strings. A null model or a null Geometry throws before
     /// anything is drawn.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Draws the sketch with two fillet welds, one on each side of the web, mirrored. All sizes

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace MomentConnectionsManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Builds a 240 x 240 px side-view sketch of the connection from the model and returns it.

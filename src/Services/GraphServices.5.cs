@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace MomentConnectionsManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         public Image Graph4_EndPlate(MomentConnectionsModel _momentConnectionsModel, int currentDPI)
         {

@@ -6,7 +6,7 @@ using MomentConnectionsManager.Models;
 
 namespace MomentConnectionsManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Draws the connection elevation into a new 240 x 240 bitmap and returns it. The caller

@@ -6,7 +6,7 @@ using MomentConnectionsManager.Models;
 
 namespace MomentConnectionsManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Returns a new 240 x 240 24-bit bitmap that the caller owns and must dispose. currentDPI

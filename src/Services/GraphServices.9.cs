@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace MomentConnectionsManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Builds a 240x240 section sketch of the connection from the model, scaled so the beam

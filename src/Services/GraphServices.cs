@@ -11,7 +11,7 @@ namespace MomentConnectionsManager.Services
     /// the caller owns and must dispose; the GDI objects used for drawing are released before
     /// returning.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
 
         /// <summary>
