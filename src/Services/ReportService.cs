@@ -12,6 +12,37 @@ namespace MomentConnectionsManager.Services
 	public class ReportService
 	{
 		protected readonly GraphServices _graphServices = new();
+		/// <summary>
+		/// Fills GraphImage4 to GraphImage7 with the side, front and top views and the design
+		/// summary, drawn for the display's DPI. Graph7 receives the governing capacities.
+		/// </summary>
+		public void DrawGraphImages(MomentConnectionsModel _momentConnectionsModel, ref double phi_Rn_Min, ref double phi_Mn_Min)
+		{
+			int currentDPI;
+			using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
+			{
+				currentDPI = (int)graphics.DpiX;
+			}
+			GraphImages graphImages = _momentConnectionsModel.GraphImages;
+			if (_momentConnectionsModel.Geometry.MomentConnectionType == "End Plate")
+			{
+				graphImages.GraphImage4 = _graphServices.Graph4_EndPlate(_momentConnectionsModel, currentDPI);
+				graphImages.GraphImage5 = _graphServices.Graph5_EndPlate(_momentConnectionsModel, currentDPI);
+				graphImages.GraphImage6 = _graphServices.Graph6_EndPlate(_momentConnectionsModel, currentDPI);
+			}
+			else
+			{
+				graphImages.GraphImage4 = _graphServices.Graph4(_momentConnectionsModel, currentDPI);
+				graphImages.GraphImage5 = _momentConnectionsModel.Geometry.ShearConnectionType switch
+				{
+					"Tee" => _graphServices.Graph5a(_momentConnectionsModel, currentDPI),
+					"Single-Plate" => _graphServices.Graph5b(_momentConnectionsModel, currentDPI),
+					_ => _graphServices.Graph5(_momentConnectionsModel, currentDPI)
+				};
+				graphImages.GraphImage6 = _graphServices.Graph6(_momentConnectionsModel, currentDPI);
+			}
+			graphImages.GraphImage7 = _graphServices.Graph7(_momentConnectionsModel, currentDPI, ref phi_Rn_Min, ref phi_Mn_Min);
+		}
 		public void Header(PrintPageEventArgs e, MomentConnectionsModel _momentConnectionsModel)
 		{
 			
