@@ -994,10 +994,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Bolt Shear Rupture";
-                                // In this LRFD list, some rows store the factor in controllingPhi
-                                // and others in controllingMPhi. Callers reading the governing
-                                // factor need to check both.
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_boltShearRupture_FlangePlate;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_boltShearRupture_FlangePlate;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_boltShearRupture_FlangePlate;
                             }
                         }
@@ -1058,7 +1055,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Tensile Rupture of Beam Flange";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_tensileRuptureFlange;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_tensileRuptureFlange;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_tensileRuptureFlange;
                             }
                         }
@@ -1088,7 +1085,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Bolt Bearing at Flange Plate";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_holeBearing_FlangePlate;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_holeBearing_FlangePlate;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_holeBearing_FlangePlate;
                             }
                         }
@@ -1118,7 +1115,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Bolt Bearing at Beam Flange";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_holeBearing_BeamFlange;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_holeBearing_BeamFlange;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_holeBearing_BeamFlange;
                             }
                         }
@@ -1147,7 +1144,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Tensile Yielding of Flange Plate";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_TensileYield_FlangePlate;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_TensileYield_FlangePlate;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_TensileYield_FlangePlate;
                             }
                         }
@@ -1177,7 +1174,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Tensile Rupture of Flange Plate";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_TensileRupture_FlangePlate;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_TensileRupture_FlangePlate;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_TensileRupture_FlangePlate;
                             }
                         }
@@ -1207,7 +1204,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Block Rupture of Flange Plate";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_BlockShearRupture_FlangePlate;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_BlockShearRupture_FlangePlate;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_BlockShearRupture_FlangePlate;
                             }
                         }
@@ -1237,7 +1234,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Block Rupture of Beam Flange";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_BlockShearRupture_Flange;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_BlockShearRupture_Flange;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_BlockShearRupture_Flange;
                             }
                         }
@@ -1266,7 +1263,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Weld of Flange Plate to Column Flange";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_weldFlangePlate_ColumnFlange;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_weldFlangePlate_ColumnFlange;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_weldFlangePlate_ColumnFlange;
                             }
                         }
@@ -1296,7 +1293,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Weld of Flange Plate to Beam Flange";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_weldFlangePlate_BeamFlange;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_weldFlangePlate_BeamFlange;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_weldFlangePlate_BeamFlange;
                             }
                         }
@@ -1325,7 +1322,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Compression Flange Plate Strength";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_Compression_FlangePlate;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_Compression_FlangePlate;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_Compression_FlangePlate;
                             }
                         }
@@ -1356,7 +1353,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Column Flange Local Bending";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_ColumnFlangeLocalBending;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_ColumnFlangeLocalBending;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_ColumnFlangeLocalBending;
                             }
                         }
@@ -1386,7 +1383,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Column Web Local Yielding";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_ColumnWebLocalYielding;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_ColumnWebLocalYielding;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_ColumnWebLocalYielding;
                             }
                         }
@@ -1416,7 +1413,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Column Web Local Crippling";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_ColumnWebLocalCrippling;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_ColumnWebLocalCrippling;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_ColumnWebLocalCrippling;
                             }
                         }
@@ -1447,7 +1444,7 @@ namespace MomentConnectionsManager.Services
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
                                 controllingLimitStateM = "Column Web Compression Buckling";
-                                controllingPhi = _momentConnectionsModel.Calculations.Phi_ColumnWebCompressionBuckling;
+                                controllingMPhi = _momentConnectionsModel.Calculations.Phi_ColumnWebCompressionBuckling;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_ColumnWebCompressionBuckling;
                             }
                         }
@@ -1475,8 +1472,6 @@ namespace MomentConnectionsManager.Services
                                 _momentConnectionsModel.Calculations.Mn_ColumnWebShearYielding)
                             {
                                 e.Graphics.DrawString("⬅", myFont10, Brushes.Green, 323, 851);
-                                // From this row on, the factor goes to controllingMPhi, not
-                                // controllingPhi.
                                 controllingLimitStateM = "Column Web Shear Yielding";
                                 controllingMPhi = _momentConnectionsModel.Calculations.Phi_ColumnWebShearYielding;
                                 controllingMn = _momentConnectionsModel.Calculations.Mn_ColumnWebShearYielding;

@@ -338,9 +338,7 @@ namespace MomentConnectionsManager.Services
                         e.Graphics.DrawString("Ma = Pa * (Width - Edge) = ", drawFontHCond, Brushes.Black, 20, 280);
                         e.Graphics.DrawString(_momentConnectionsModel.Calculations.P[_momentConnectionsModel.Calculations.I_P_Max].ToString("F1") + " * (" + _momentConnectionsModel.Geometry.PlateWidth.ToString("F2") + " - " + _momentConnectionsModel.Geometry.PlateHorizontalEdge.ToString("F2") + ") = " + _momentConnectionsModel.Calculations.PlateMoment[_momentConnectionsModel.Calculations.I_P_Max].ToString("F1") + " " + _momentConnectionsModel.UnitsVariables.K_ft, drawFont1, Brushes.Black, 150, 280);
                         e.Graphics.DrawString("Ratio = (Pa / (Vn / Ω))² + (Ma / (Mn / Ω))²", drawFontHCond, Brushes.Black, 20, 300);
-                        // The text shows Omega_plateCombinedShear in both the shear and the
-                        // bending term. It only labels the stored ratio and does not compute it.
-                        e.Graphics.DrawString("Ratio = (" + _momentConnectionsModel.Calculations.P[_momentConnectionsModel.Calculations.I_P_Max].ToString("F1") + " / (" + _momentConnectionsModel.Calculations.PlateVn.ToString("F1") + " / " + _momentConnectionsModel.Calculations.Omega_plateCombinedShear.ToString("F2") + "))² + (" + _momentConnectionsModel.Calculations.PlateMoment[_momentConnectionsModel.Calculations.I_P_Max].ToString("F1") + " / (" + _momentConnectionsModel.Calculations.PlateMn.ToString("F1") + " / " + _momentConnectionsModel.Calculations.Omega_plateCombinedShear.ToString("F2") + "))² = " + _momentConnectionsModel.Calculations.Ratio_plateCombinedStresses_Max.ToString("F2"), drawFont1, Brushes.Black, 20, 320);
+                        e.Graphics.DrawString("Ratio = (" + _momentConnectionsModel.Calculations.P[_momentConnectionsModel.Calculations.I_P_Max].ToString("F1") + " / (" + _momentConnectionsModel.Calculations.PlateVn.ToString("F1") + " / " + _momentConnectionsModel.Calculations.Omega_plateCombinedShear.ToString("F2") + "))² + (" + _momentConnectionsModel.Calculations.PlateMoment[_momentConnectionsModel.Calculations.I_P_Max].ToString("F1") + " / (" + _momentConnectionsModel.Calculations.PlateMn.ToString("F1") + " / " + _momentConnectionsModel.Calculations.Omega_plateCombinedBending.ToString("F2") + "))² = " + _momentConnectionsModel.Calculations.Ratio_plateCombinedStresses_Max.ToString("F2"), drawFont1, Brushes.Black, 20, 320);
                     }
                     e.Graphics.DrawString("AISC Eq. 10-5", drawFont1, Brushes.DarkRed, endCoord, 300, DrawFormat2);
                     if (_momentConnectionsModel.Calculations.Ratio_plateCombinedStresses_Max > 1)
@@ -830,15 +828,13 @@ namespace MomentConnectionsManager.Services
                     {
                         if (_momentConnectionsModel.Calculations.ConnectorLength / 2 - _momentConnectionsModel.Calculations.ConnectorEccToBeamCL > _momentConnectionsModel.Properties.Depth / 2 - _momentConnectionsModel.Geometry.CopeHeightBottom)
                         {
-                            // The label shows "+ Ecc", but the value shown and the test both use
-                            // Length / 2 - Ecc.
-                            e.Graphics.DrawString("Length / 2 + Ecc = ", drawFontHCond, Brushes.Black, 20, 280);
+                            e.Graphics.DrawString("Length / 2 - Ecc = ", drawFontHCond, Brushes.Black, 20, 280);
                             e.Graphics.DrawString(_momentConnectionsModel.Calculations.ConnectorLength.ToString("F2") + " / 2 - " + _momentConnectionsModel.Calculations.ConnectorEccToBeamCL.ToString("F2") + " = " + (_momentConnectionsModel.Calculations.ConnectorLength / 2 - _momentConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches + "   >   d / 2 - dc = " + _momentConnectionsModel.Properties.Depth.ToString("F2") + " / 2 - " + _momentConnectionsModel.Geometry.CopeHeightBottom.ToString("F2") + " = " + (_momentConnectionsModel.Properties.Depth / 2 - _momentConnectionsModel.Geometry.CopeHeightBottom).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFont1, Brushes.Black, 115, 280);
                             e.Graphics.DrawString("NG", drawFont1, Brushes.Red, 470, 280);
                         }
                         else
                         {
-                            e.Graphics.DrawString("Length / 2 + Ecc = ", drawFontHCond, Brushes.Black, 20, 280);
+                            e.Graphics.DrawString("Length / 2 - Ecc = ", drawFontHCond, Brushes.Black, 20, 280);
                             e.Graphics.DrawString(_momentConnectionsModel.Calculations.ConnectorLength.ToString("F2") + " / 2 - " + _momentConnectionsModel.Calculations.ConnectorEccToBeamCL.ToString("F2") + " = " + (_momentConnectionsModel.Calculations.ConnectorLength / 2 - _momentConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches + "   <   d / 2 - dc = " + _momentConnectionsModel.Properties.Depth.ToString("F2") + " / 2 - " + _momentConnectionsModel.Geometry.CopeHeightBottom.ToString("F2") + " = " + (_momentConnectionsModel.Properties.Depth / 2 - _momentConnectionsModel.Geometry.CopeHeightBottom).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFont1, Brushes.Black, 115, 280);
                             e.Graphics.DrawString("OK", drawFont1, Brushes.Green, 470, 280);
                         }
