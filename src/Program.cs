@@ -17,6 +17,21 @@ namespace MomentConnectionsManager
         [STAThread]
         private static void Main(string[] args)
         {
+            if (args.Length > 0 && args[0] == "detailed")
+            {
+                new DetailedService().ShowPrintPreview(Example());
+            }
+            else
+            {
+                new CondensedService().ShowPrintPreview(Example());
+            }
+        }
+
+        /// <summary>
+        /// The given example connection, the model's defaults, with its unit labels for "us".
+        /// </summary>
+        internal static MomentConnectionsModel Example()
+        {
             MomentConnectionsModel _momentConnectionsModel = new();
             _momentConnectionsModel.UnitsVariables.Inches = "in";
             _momentConnectionsModel.UnitsVariables.In2 = "in²";
@@ -30,14 +45,7 @@ namespace MomentConnectionsManager
             // is not part of this code and a blank image stands in for it.
             _momentConnectionsModel.GlobalVariables.Demo = "y";
             _momentConnectionsModel.GlobalVariables.Watermark = new Bitmap(1, 1);
-            if (args.Length > 0 && args[0] == "detailed")
-            {
-                new DetailedService().ShowPrintPreview(_momentConnectionsModel);
-            }
-            else
-            {
-                new CondensedService().ShowPrintPreview(_momentConnectionsModel);
-            }
+            return _momentConnectionsModel;
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection;
-using MomentConnectionsManager.Models;
 using Xunit;
 
 // Mono's System.Drawing and Windows Forms are not safe to use from two threads at once.
@@ -12,24 +11,10 @@ using Xunit;
 namespace MomentConnectionsManager.Tests
 {
     /// <summary>
-    /// Builds the example model as the program's start does, prints documents on bitmaps and reads
-    /// their pixels.
+    /// Prints documents on bitmaps and reads their pixels.
     /// </summary>
     internal static class Drawing
     {
-        public static MomentConnectionsModel Model()
-        {
-            MomentConnectionsModel _momentConnectionsModel = new();
-            _momentConnectionsModel.UnitsVariables.Inches = "in";
-            _momentConnectionsModel.UnitsVariables.Kip = "kips";
-            _momentConnectionsModel.UnitsVariables.Ksi = "ksi";
-            _momentConnectionsModel.UnitsVariables.K_ft = "k-ft";
-            _momentConnectionsModel.Calculations.Factor254 = 1;
-            _momentConnectionsModel.GlobalVariables.Demo = "y";
-            _momentConnectionsModel.GlobalVariables.Watermark = new Bitmap(1, 1);
-            return _momentConnectionsModel;
-        }
-
         /// <summary>
         /// Raises the document's own BeginPrint, then PrintPage on a new letter-size page until a
         /// page asks for no more.

@@ -13,7 +13,7 @@ namespace MomentConnectionsManager.Tests
         [Fact]
         public void ReportViewsAreDrawnFromTheModel()
         {
-            MomentConnectionsModel _momentConnectionsModel = Model();
+            MomentConnectionsModel _momentConnectionsModel = Program.Example();
             double phi_Rn_Min = 50, phi_Mn_Min = 100;
             Image[] views =
             {
@@ -40,7 +40,7 @@ namespace MomentConnectionsManager.Tests
         [Fact]
         public void DesignSummaryMarksRatiosOverOneAndGeometricConstraints()
         {
-            MomentConnectionsModel _momentConnectionsModel = Model();
+            MomentConnectionsModel _momentConnectionsModel = Program.Example();
             double phi_Rn_Min = 50, phi_Mn_Min = 100;
             _momentConnectionsModel.Calculations.M_Max = 150;
             _momentConnectionsModel.Calculations.P_Max = 25;
@@ -68,7 +68,7 @@ namespace MomentConnectionsManager.Tests
         [Fact]
         public void ConnectionSketchesAreDrawn()
         {
-            MomentConnectionsModel _momentConnectionsModel = Model();
+            MomentConnectionsModel _momentConnectionsModel = Program.Example();
             (Image sketch, Size size)[] sketches =
             {
                 (_graphServices.Graph1(_momentConnectionsModel), new Size(230, 200)),
@@ -90,7 +90,7 @@ namespace MomentConnectionsManager.Tests
         [Fact]
         public void Graph1DrawsFlangePlatesOnlyForFlangePlated()
         {
-            MomentConnectionsModel _momentConnectionsModel = Model();
+            MomentConnectionsModel _momentConnectionsModel = Program.Example();
             Rectangle topPlate = new(95, 33, 10, 5);
             bool Yellow(Color c) => c.R > 200 && c.G > 200 && c.B < 60;
             Assert.True(Any(_graphServices.Graph1(_momentConnectionsModel), topPlate, Yellow));

@@ -19,7 +19,7 @@ namespace MomentConnectionsManager.Tests
         /// </summary>
         private static MomentConnectionsModel Designed()
         {
-            MomentConnectionsModel _momentConnectionsModel = Model();
+            MomentConnectionsModel _momentConnectionsModel = Program.Example();
             _momentConnectionsModel.Calculations.M_Max = 90;
             _momentConnectionsModel.Calculations.P_Max = 20;
             _momentConnectionsModel.Calculations.Mn_boltShearRupture_FlangePlate = 300;
@@ -193,7 +193,7 @@ namespace MomentConnectionsManager.Tests
         [Fact]
         public void FooterDrawsTheWatermarkInDemoModeOnly()
         {
-            MomentConnectionsModel _momentConnectionsModel = Model();
+            MomentConnectionsModel _momentConnectionsModel = Program.Example();
             Bitmap watermark = new(20, 20);
             using (Graphics graphics = Graphics.FromImage(watermark))
             {
