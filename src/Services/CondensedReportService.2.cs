@@ -52,7 +52,7 @@ namespace MomentConnectionsManager.Services
             e.Graphics.DrawString("FRONT VIEW", _fontHeading, Brushes.Black, 130 + Convert.ToInt16(_graphImageWidth / 2), Convert.ToInt16(360 + _graphImageHeight + 20), _stringFormatCenter);
 
             // SIDE VIEW
-            e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, _graphImageWidth, _graphImageHeight), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage5.Width, _momentConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
+            e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, _graphImageWidth, _graphImageHeight), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage4.Width, _momentConnectionsModel.GraphImages.GraphImage4.Height), GraphicsUnit.Pixel);
             // Uses the front view's width, so both captions share one layout.
             e.Graphics.DrawString("SIDE VIEW", _fontHeading, Brushes.Black, 490 + Convert.ToInt16(_graphImageWidth / 2), Convert.ToInt16(360 + _graphImageHeight + 20), _stringFormatCenter);
 

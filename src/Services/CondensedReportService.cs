@@ -2491,8 +2491,8 @@ namespace MomentConnectionsManager.Services
                 // The side view uses the front view's destination size, so both views occupy boxes
                 // of the same size.
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, sizeX5, sizeY5),
-                    new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage5.Width,
-                    _momentConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
+                    new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage4.Width,
+                    _momentConnectionsModel.GraphImages.GraphImage4.Height), GraphicsUnit.Pixel);
                 e.Graphics.DrawString("SIDE VIEW", myFont2,
                     Brushes.Black, 490 + Convert.ToInt16(sizeX5 / 2), Convert.ToInt16(360 + sizeY5 + 20), format);
 

@@ -717,11 +717,13 @@ namespace MomentConnectionsManager.Services
                         }
                         else
                         {
-                            // This branch always prints OK. The limit it shows uses the support
-                            // depth and kdes, not the HSS width.
+                            // The plate, half the beam web and the weld must fit within the
+                            // clear width, as the double angle's leg does above.
+                            double clearWidth = _momentConnectionsModel.Calculations.HSS_ColumnWidth / 2 - 2.25 * _momentConnectionsModel.Properties.t_HSS_support;
+                            bool fits = _momentConnectionsModel.Geometry.PlateThickness + _momentConnectionsModel.Properties.Tw / 2 + _momentConnectionsModel.Calculations.WeldSize_ShearConn <= clearWidth;
                             e.Graphics.DrawString("Thick + tw / 2 + Weld = ", drawFontHCond, Brushes.Black, 20, 280);
-                            e.Graphics.DrawString(_momentConnectionsModel.Geometry.PlateThickness.ToString("F2") + " + " + _momentConnectionsModel.Properties.Tw.ToString("F2") + " / 2 + " + _momentConnectionsModel.Calculations.WeldSize_ShearConn.ToString("F2") + " = " + (_momentConnectionsModel.Geometry.PlateThickness + _momentConnectionsModel.Properties.Tw / 2 + _momentConnectionsModel.Calculations.WeldSize_ShearConn).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches + "   <   d / 2  - k = " + _momentConnectionsModel.Properties.Depth_support.ToString("F2") + " / 2 - " + _momentConnectionsModel.Properties.Kdes_support.ToString("F2") + " = " + (_momentConnectionsModel.Properties.Depth_support / 2 - _momentConnectionsModel.Properties.Kdes_support).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFont1, Brushes.Black, 140, 280);
-                            e.Graphics.DrawString("OK", drawFont1, Brushes.Green, 510, 280);
+                            e.Graphics.DrawString(_momentConnectionsModel.Geometry.PlateThickness.ToString("F2") + " + " + _momentConnectionsModel.Properties.Tw.ToString("F2") + " / 2 + " + _momentConnectionsModel.Calculations.WeldSize_ShearConn.ToString("F2") + " = " + (_momentConnectionsModel.Geometry.PlateThickness + _momentConnectionsModel.Properties.Tw / 2 + _momentConnectionsModel.Calculations.WeldSize_ShearConn).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches + (fits ? "   <   " : "   >   ") + "d / 2 - 2.25 * t = " + _momentConnectionsModel.Calculations.HSS_ColumnWidth.ToString("F2") + " / 2 - 2.25 * " + _momentConnectionsModel.Properties.t_HSS_support.ToString("F2") + " = " + clearWidth.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFont1, Brushes.Black, 140, 280);
+                            e.Graphics.DrawString(fits ? "OK" : "NG", drawFont1, fits ? Brushes.Green : Brushes.Red, 550, 280);
                             detailedLength = detailedLength + 40;
                         }
                     }
@@ -1080,9 +1082,8 @@ namespace MomentConnectionsManager.Services
                 // The caption is centred under its image, 20 units below the image's bottom edge.
                 e.Graphics.DrawString("FRONT VIEW", drawFontPictures, Brushes.Black, 130 + Convert.ToInt16(width1 / 2), Convert.ToInt16(360 + height1 + 20), DrawFormat1);
 
-                // The side view is drawn using the front view's size and source rectangle, so it
-                // is cropped or padded to those dimensions.
-                e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, width1, height1), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage5.Width, _momentConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
+                // The whole side view is drawn in a box of the front view's size.
+                e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, width1, height1), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage4.Width, _momentConnectionsModel.GraphImages.GraphImage4.Height), GraphicsUnit.Pixel);
                 e.Graphics.DrawString("SIDE VIEW", drawFontPictures, Brushes.Black, 490 +  Convert.ToInt16(width1 / 2), Convert.ToInt16(360 + height1 + 20), DrawFormat1);
 
                 int width2 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Width * 1, 1);

@@ -58,7 +58,7 @@ namespace MomentConnectionsManager.Services
                 e.Graphics.DrawString("FRONT VIEW", graphBoldFont, Brushes.Black, 130 + (Convert.ToInt16(useImage5Width / 2)), (Convert.ToInt16(360 + useImage5Height + 20)), strFormat);
 
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage4, new System.Drawing.Rectangle(490, 360, useImage5Width, useImage5Height),
-                       new System.Drawing.Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage5.Width, _momentConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
+                       new System.Drawing.Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage4.Width, _momentConnectionsModel.GraphImages.GraphImage4.Height), GraphicsUnit.Pixel);
                 e.Graphics.DrawString("SIDE VIEW", graphBoldFont, Brushes.Black, 490 + (Convert.ToInt16(useImage5Width / 2)), (Convert.ToInt16((360 + useImage5Height + 20))), strFormat);
 
                 int useImage6Width = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Width * 1, 1);

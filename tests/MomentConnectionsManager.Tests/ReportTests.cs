@@ -89,6 +89,27 @@ namespace MomentConnectionsManager.Tests
         }
 
         [Fact]
+        public void SideViewIsDrawnWholeInTheFrontViewsBox()
+        {
+            foreach (string preCombined in new[] { "n", "y" })
+            {
+                MomentConnectionsModel _momentConnectionsModel = Designed();
+                _momentConnectionsModel.Loads.PreCombined = preCombined;
+                foreach (PrintDocument document in new[] { new CondensedService().Document(_momentConnectionsModel), new DetailedService().Document(_momentConnectionsModel) })
+                {
+                    Bitmap side = new(120, 120);
+                    using (Graphics graphics = Graphics.FromImage(side))
+                    {
+                        graphics.Clear(Color.Red);
+                    }
+                    _momentConnectionsModel.GraphImages.GraphImage4 = side;
+                    List<Bitmap> pages = Print(document);
+                    Assert.True(Any(pages[pages.Count - 1], new Rectangle(690, 440, 20, 20), Red));
+                }
+            }
+        }
+
+        [Fact]
         public void Page2HandsBackTheGoverningRow()
         {
             MomentConnectionsModel _momentConnectionsModel = Designed();
@@ -152,6 +173,21 @@ namespace MomentConnectionsManager.Tests
             _momentConnectionsModel.Calculations.Omega_plateCombinedBending = 2.5;
             Bitmap second = Print(new DetailedService().Document(_momentConnectionsModel))[0];
             Assert.False(Same(first, second));
+        }
+
+        [Fact]
+        public void Page60ChecksThePlateWidthOnAnHssColumn()
+        {
+            MomentConnectionsModel _momentConnectionsModel = Designed();
+            _momentConnectionsModel.Geometry.SupportType = "HSS-Column";
+            _momentConnectionsModel.Geometry.ShearConnectionType = "Single-Plate";
+            _momentConnectionsModel.Calculations.HSS_ColumnWidth = 8;
+            Bitmap fits = Print(new DetailedService().Document(_momentConnectionsModel))[0];
+            _momentConnectionsModel.Calculations.HSS_ColumnWidth = 2;
+            Bitmap tooWide = Print(new DetailedService().Document(_momentConnectionsModel))[0];
+            Rectangle verdict = new(625, 540, 40, 20);
+            Assert.True(Any(fits, verdict, Green));
+            Assert.True(Any(tooWide, verdict, Red));
         }
 
         [Fact]
