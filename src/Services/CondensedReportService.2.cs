@@ -83,6 +83,17 @@ namespace MomentConnectionsManager.Services
 
             // This is the final page, so no further PrintPage events follow.
             e.HasMorePages = false;
+            _stringFormatCenter.Dispose();
+            _stringFormatRight.Dispose();
+            _fontText.Dispose();
+            _fontTextBold.Dispose();
+            _fontHeading.Dispose();
+            _fontWingdings.Dispose();
+            _fontTextUnderline.Dispose();
+            _fontComplianceSymbols.Dispose();
+            _fontGraphText.Dispose();
+            _penGrid.Dispose();
+            _fillWhite.Dispose();
             e.Graphics.Dispose();
         }
         #endregion

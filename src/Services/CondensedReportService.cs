@@ -2526,6 +2526,17 @@ namespace MomentConnectionsManager.Services
                 e.HasMorePages = false;
             }
 
+            format.Dispose();
+            format1.Dispose();
+            myFont.Dispose();
+            myFont1.Dispose();
+            myFont2.Dispose();
+            myFont3.Dispose();
+            myFont4.Dispose();
+            myFont10.Dispose();
+            myFont5.Dispose();
+            myPen.Dispose();
+            myPaint.Dispose();
             // Disposes the Graphics for this page after all drawing, so nothing may draw on
             // e.Graphics after this call.
             e.Graphics.Dispose();

@@ -109,8 +109,8 @@ namespace MomentConnectionsManager.Services
                     // 255 and 257.
                     e.Graphics.TranslateTransform(0, 20);
                     e.Graphics.DrawString("DESIGN CHECKS", drawFontH1, Brushes.Green, (20 + endCoord) / 2, 240, DrawFormat1);
-                    e.Graphics.DrawLine(new Pen(Brushes.Black), new Point(20, 255), new Point(endCoord, 255));
-                    e.Graphics.DrawLine(new Pen(Brushes.Black), new Point(20, 257), new Point(endCoord, 257));
+                    e.Graphics.DrawLine(blackPen, new Point(20, 255), new Point(endCoord, 255));
+                    e.Graphics.DrawLine(blackPen, new Point(20, 257), new Point(endCoord, 257));
                     // 40 counts both the heading band and the gap left under it.
                     detailedLength4 = detailedLength4 + 40;
                 }
@@ -566,8 +566,8 @@ namespace MomentConnectionsManager.Services
                 e.Graphics.TranslateTransform(0, 40);
 
                 e.Graphics.DrawString("GEOMETRIC CONSTRAINTS", drawFontH1, Brushes.Green, (20 + endCoord) / 2, 240, DrawFormat1);
-                e.Graphics.DrawLine(new Pen(Brushes.Black), new Point(20, 255), new Point(endCoord, 255));
-                e.Graphics.DrawLine(new Pen(Brushes.Black), new Point(20, 257), new Point(endCoord, 257));
+                e.Graphics.DrawLine(blackPen, new Point(20, 255), new Point(endCoord, 255));
+                e.Graphics.DrawLine(blackPen, new Point(20, 257), new Point(endCoord, 257));
                 detailedLength4 = detailedLength4 + 40;
 
                 // WIDTH ON SUPPORT
@@ -1112,6 +1112,18 @@ namespace MomentConnectionsManager.Services
             // PAGE 7
             page = 7;
 
+            DrawFormat1.Dispose();
+            DrawFormat2.Dispose();
+            drawFont1.Dispose();
+            drawFontH1.Dispose();
+            drawFontHCond.Dispose();
+            drawFontGlyphs.Dispose();
+            drawFontHU.Dispose();
+            drawFontEmoji.Dispose();
+            drawFontComments.Dispose();
+            drawFontPictures.Dispose();
+            blackPen.Dispose();
+            whiteBrush.Dispose();
             // The Graphics object belongs to the print event. Disposing it here means nothing may
             // draw on e after this call returns.
             e.Graphics.Dispose();

@@ -83,6 +83,18 @@ namespace MomentConnectionsManager.Services
 
             // Marks this as the final page so the print job ends.
             e.HasMorePages = false;
+            strFormat.Dispose();
+            strFormat3.Dispose();
+            regFont.Dispose();
+            boldFont.Dispose();
+            italBoldFont.Dispose();
+            SymbolFont.Dispose();
+            undBoldFont.Dispose();
+            emojiFont.Dispose();
+            smallFont.Dispose();
+            graphBoldFont.Dispose();
+            blackPen.Dispose();
+            whiteBrush.Dispose();
             e.Graphics.Dispose();
         }
         

@@ -62,7 +62,7 @@ namespace MomentConnectionsManager.Services
             // any display. At 96 DPI this gives 66 * 12 / 96 = 8.25 pt, and the font below gives
             // 42 * 16 / 96 = 7 pt.
             Font a10Font = new Font("Microsoft Sans Serif", (float)(66d * 12 / currentDPI));
-            Font a8Font = new Font("Microsoft Sans Serif", (float)(42 * 16 / currentDPI));
+            Font a8Font = new Font("Microsoft Sans Serif", (float)(42d * 16 / currentDPI));
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush coolBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush turquoiseBrush = new SolidBrush(Color.Turquoise);
@@ -411,6 +411,10 @@ namespace MomentConnectionsManager.Services
             yellowBrush.Dispose();
             coolBrush.Dispose();
             redBrush.Dispose();
+            s1.Dispose();
+            a8Font.Dispose();
+            turquoiseBrush.Dispose();
+            BeamGP.Dispose();
             return Graph;
         }
     }

@@ -47,9 +47,8 @@ namespace MomentConnectionsManager.Services
             // The size is in points and divided by the DPI so that text keeps the same pixel
             // height on any screen: 792 / 96 = 8.25 pt.
             Font title = new Font("Microsoft Sans Serif", (float)(792d / currentDPI));
-            // Integer division: 672 / 96 = 7 pt, but 672 / 120 = 5 pt, because the fraction is
-            // dropped before the float conversion.
-            Font label = new Font("Microsoft Sans Serif", 672 / currentDPI);
+            // 672 / 96 = 7 pt, and 672 / 120 = 5.6 pt.
+            Font label = new Font("Microsoft Sans Serif", 672f / currentDPI);
 
             SolidBrush c4 = new SolidBrush(Color.Yellow);
             SolidBrush c1 = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
@@ -491,10 +490,10 @@ namespace MomentConnectionsManager.Services
 
                         if (_momentConnectionsModel.Geometry.ShearConnectionType == "Double-Angle")
                         {
-                            // The second angle lies on the other side of the web, so the leg
+                            // The second angle lies on the other side of the web, so the whole
                             // offset changes sign.
                             g.TranslateTransform(0,
-                                                System.Convert.ToInt16((_momentConnectionsModel.Properties.Tw / 2 - _momentConnectionsModel.Geometry.AngleLegOnSupportDim + _momentConnectionsModel.Geometry.AngleHorizontalEdge) * fact));
+                                                System.Convert.ToInt16((-_momentConnectionsModel.Properties.Tw / 2 - _momentConnectionsModel.Geometry.AngleLegOnSupportDim + _momentConnectionsModel.Geometry.AngleHorizontalEdge) * fact));
                             g.FillRectangle(bolt, Weld3);
                             g.DrawRectangle(p1, Weld3);
                             g.ResetTransform();

@@ -55,9 +55,8 @@ namespace MomentConnectionsManager.Services
             // Font size is inversely scaled by DPI, so text keeps a similar pixel size on high-DPI
             // screens. At 96 DPI, 792 / 96 gives 8.25.
             Font drawFont = new Font("Microsoft Sans Serif", (float)(792d / currentDPI));
-            // This is integer division, so the size is truncated: 672 / 96 = 7, but at 144 DPI it
-            // gives 4, not 4.67.
-            Font drawFont1 = new Font("Microsoft Sans Serif", 672 / currentDPI);
+            // 672 / 96 = 7, and at 144 DPI 4.67.
+            Font drawFont1 = new Font("Microsoft Sans Serif", 672f / currentDPI);
             SolidBrush ysb = new SolidBrush(Color.Yellow);
             SolidBrush bsb = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush gsb = new SolidBrush(Color.SpringGreen);
@@ -143,6 +142,12 @@ namespace MomentConnectionsManager.Services
 			ysb.Dispose();
 			bsb.Dispose();
 			rsb.Dispose();
+			drawFormatCenter.Dispose();
+			drawFont1.Dispose();
+			gsb.Dispose();
+			asb.Dispose();
+			csb.Dispose();
+			csb2.Dispose();
 			return image;
         }
 
@@ -164,7 +169,7 @@ namespace MomentConnectionsManager.Services
 			drawFormatCenter.Alignment = StringAlignment.Center;
 			Font drawFont = new("Microsoft Sans Serif", (float)(792d / currentDPI));
 			Font drawFontBold = new("Microsoft Sans Serif", (float)(792d / currentDPI), FontStyle.Bold);
-			Font drawFont11 = new("Wingdings", 1152 / currentDPI);
+			Font drawFont11 = new("Wingdings", 1152f / currentDPI);
 			SolidBrush ysb = new(Color.Yellow);
 			SolidBrush bsb = new(Color.FromArgb(255, 0, 231, 127));
 			var csb = new SolidBrush(Color.SpringGreen);
@@ -230,6 +235,13 @@ namespace MomentConnectionsManager.Services
 			ysb.Dispose();
 			bsb.Dispose();
 			rsb.Dispose();
+			drawFormatCenter.Dispose();
+			drawFontBold.Dispose();
+			drawFont11.Dispose();
+			csb.Dispose();
+			csb1.Dispose();
+			csb2.Dispose();
+			csb3.Dispose();
 
 			return image;
 		}

@@ -225,6 +225,11 @@ namespace MomentConnectionsManager.Services
             yellowBrush.Dispose();
             springGreenBrush.Dispose();
             redBrush.Dispose();
+            turquoiseDarkBrush.Dispose();
+            turquoiseDarkerBrush.Dispose();
+            turquoiseBrush.Dispose();
+            skyBlueBrush.Dispose();
+            CapPlateWelded.Dispose();
 
             return _image;
 
@@ -365,6 +370,11 @@ namespace MomentConnectionsManager.Services
             yellowBrush.Dispose();
             springGreenBrush.Dispose();
             redBrush.Dispose();
+            turquoiseDarkBrush.Dispose();
+            turquoiseDarkerBrush.Dispose();
+            turquoiseBrush.Dispose();
+            skyBlueBrush.Dispose();
+            BeamEndPlate.Dispose();
 
             return _image;
 

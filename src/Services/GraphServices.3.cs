@@ -200,7 +200,6 @@ namespace MomentConnectionsManager.Services
             g.DrawLine(PN, c01-35-5, endplate.Bottom, c01-45-5, endplate.Bottom - 10);
             g.DrawString("w", BF, Brushes.Black, c01-60-5, endplate.Bottom);
 
-            // BS3, BS4, BS5 and BS7 are not disposed here, unlike the other brushes.
             g.Dispose();
             PN.Dispose();
             PN2.Dispose();
@@ -210,6 +209,11 @@ namespace MomentConnectionsManager.Services
             BS.Dispose();
             BS2.Dispose();
             BS6.Dispose();
+            BS3.Dispose();
+            BS4.Dispose();
+            BS5.Dispose();
+            BS7.Dispose();
+            grp.Dispose();
             return img;
 
         }
@@ -356,6 +360,11 @@ namespace MomentConnectionsManager.Services
             BS.Dispose();
             BS2.Dispose();
             BS6.Dispose();
+            BS3.Dispose();
+            BS4.Dispose();
+            BS5.Dispose();
+            BS7.Dispose();
+            grp.Dispose();
             return img;
 
         }
@@ -454,6 +463,14 @@ namespace MomentConnectionsManager.Services
             BS.Dispose();
             BS2.Dispose();
             BS6.Dispose();
+            BS3.Dispose();
+            BS4.Dispose();
+            BS5.Dispose();
+            BS7.Dispose();
+            boltPlatel.Dispose();
+            boltPlatel2.Dispose();
+            boltPlatel3.Dispose();
+            boltPlater.Dispose();
             return img;
 
         }

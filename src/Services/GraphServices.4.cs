@@ -52,11 +52,8 @@ namespace MomentConnectionsManager.Services
             // Point size shrinks as DPI grows, so text keeps about the same pixel height. At 96
             // DPI this is 66 * 12 / 96 = 8.25 pt.
             Font _Font = new Font("Microsoft Sans Serif", (float)(66d * 12d / currentDPI));
-            // 672 / currentDPI is integer division before the float cast. At 96 DPI it gives 7 pt,
-            // and at 120 DPI it gives 5 pt, not 5.6. A currentDPI of zero throws
-            // DivideByZeroException here. On the line above, a zero DPI gives an infinite float
-            // instead.
-            Font _Font2 = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
+            // At 96 DPI this gives 7 pt, and at 120 DPI 5.6 pt.
+            Font _Font2 = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
             StringFormat _StringFormat = new StringFormat();
             _StringFormat.Alignment = StringAlignment.Center;
             SolidBrush _Yellow = new SolidBrush(Color.Yellow);
@@ -964,6 +961,15 @@ namespace MomentConnectionsManager.Services
             _Yellow.Dispose();
             _Zebra.Dispose();
             _Red.Dispose();
+            _Font2.Dispose();
+            _StringFormat.Dispose();
+            _BeamFill.Dispose();
+            _SupportFill.Dispose();
+            _NoFill.Dispose();
+            _White.Dispose();
+            _ColumnFlangeWithStiff.Dispose();
+            _EndPlateBevelTop.Dispose();
+            _EndPlateBevelBottom.Dispose();
             return _Image;
         }
     }

@@ -179,11 +179,13 @@ namespace MomentConnectionsManager.Services
             {
                 // In the path-type bytes, 0 starts the figure and each 1 adds a straight line to
                 // the next point.
-                gr.FillPath(blueBrush, new GraphicsPath(nub_shape, new byte[] { 0, 1, 1, 1, 1, 1 }));
-                gr.DrawPath(p, new GraphicsPath(nub_shape, new byte[] { 0, 1, 1, 1, 1, 1 }));
+                using GraphicsPath nubPath = new(nub_shape, new byte[] { 0, 1, 1, 1, 1, 1 });
+                gr.FillPath(blueBrush, nubPath);
+                gr.DrawPath(p, nubPath);
 
-                gr.FillPath(blueBrush, new GraphicsPath(nub_bot_shape, new byte[] { 0, 1, 1, 1, 1, 1 }));
-                gr.DrawPath(p, new GraphicsPath(nub_bot_shape, new byte[] { 0, 1, 1, 1, 1, 1 }));
+                using GraphicsPath nubBotPath = new(nub_bot_shape, new byte[] { 0, 1, 1, 1, 1, 1 });
+                gr.FillPath(blueBrush, nubBotPath);
+                gr.DrawPath(p, nubBotPath);
 
                 gr.DrawLine(p, endPlate.Right, endPlate.Bottom + 2, endPlate.Right, endPlate.Bottom + 13);
                 gr.DrawLine(p, nub.Right, endPlate.Bottom - 5, nub.Right, endPlate.Bottom + 13);
@@ -316,6 +318,11 @@ namespace MomentConnectionsManager.Services
             blueBrush.Dispose();
             elasBeigeBrush.Dispose();
             boltBrush.Dispose();
+            f_small.Dispose();
+            stringFormat.Dispose();
+            elasBlueBrush.Dispose();
+            elasBlueBrush2.Dispose();
+            elasBlueBrush3.Dispose();
 
             return bm;
         }

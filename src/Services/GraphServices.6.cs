@@ -43,7 +43,7 @@ namespace MomentConnectionsManager.Services
             // Keeps text the same physical size across DPI settings. At 96 DPI this gives 792 / 96
             // = 8.25 points.
             Font fontSmall = new Font("Microsoft Sans Serif", (float)(792d / currentDPI));
-            Font fontBig = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
+            Font fontBig = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
             StringFormat layout = new StringFormat();
             layout.Alignment = StringAlignment.Center;
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
@@ -178,6 +178,13 @@ namespace MomentConnectionsManager.Services
             yellowBrush.Dispose();
             pad.Dispose();
             red_bmp.Dispose();
+            fontBig.Dispose();
+            layout.Dispose();
+            newMaterialBrushSPR.Dispose();
+            maroon.Dispose();
+            green.Dispose();
+            whiteSmoke.Dispose();
+            supportWebPath.Dispose();
             return image;
         }
     }

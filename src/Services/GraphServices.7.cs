@@ -39,7 +39,7 @@ namespace MomentConnectionsManager.Services
             drawFormatcenter.Alignment = StringAlignment.Center;
             // The point size is divided by the DPI. At 96 DPI this gives 792 / 96 = 8.25 pt.
             Font drawFont = new Font("Microsoft Sans Serif", (float)(792.0 / currentDPI));
-            Font drawFontSmall = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
+            Font drawFontSmall = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
             SolidBrush drawBrushConnector = new SolidBrush(Color.Yellow);
             SolidBrush drawBrushSeat = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush drawBrushWeb = new SolidBrush(Color.DarkTurquoise);
@@ -546,6 +546,7 @@ namespace MomentConnectionsManager.Services
             // Disposing the Graphics finishes drawing into bm. The bitmap itself is returned and
             // stays alive.
             gr.Dispose(); p.Dispose(); pbold.Dispose(); pboldred.Dispose(); pWeldLine.Dispose(); drawFont.Dispose(); drawBrushConnector.Dispose(); drawBrushSeat.Dispose(); drawBrushBolt.Dispose();
+            drawFormatright.Dispose(); drawFormatcenter.Dispose(); drawFontSmall.Dispose(); drawBrushWeb.Dispose(); drawBrushColumn.Dispose(); path1.Dispose();
 
             return bm;
         }

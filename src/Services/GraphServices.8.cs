@@ -542,6 +542,14 @@ namespace MomentConnectionsManager.Services
             _bYellow.Dispose();
             _bWeld.Dispose();
             _bRed.Dispose();
+            _strRight.Dispose();
+            _strCenter.Dispose();
+            _font9.Dispose();
+            _bDefault.Dispose();
+            _bOrange.Dispose();
+            _bBlue.Dispose();
+            _bWhite.Dispose();
+            _gpw.Dispose();
 
             return _tempImage;
         }

@@ -56,7 +56,7 @@ namespace MomentConnectionsManager.Services
 
             //Fonts to use and brushes to use 
             Font BoldFont = new Font("Microsoft Sans Serif", (float)(88.0 * 9 / currentDPI));
-            Font TinyFont = new Font("Microsoft Sans Serif", (float)(96 * 7 / currentDPI));
+            Font TinyFont = new Font("Microsoft Sans Serif", (float)(96d * 7 / currentDPI));
 
             SolidBrush YellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush MediumSpringGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
@@ -334,8 +334,9 @@ namespace MomentConnectionsManager.Services
                 g1.ResetTransform();
             }
 
-            // Shear bolts are drawn only for conditions that start with B (B-B, B-W). Everything
-            // below still runs for other conditions, so only the visible bolts change.
+            // Shear bolts are drawn only for conditions that end with B (B-B, W-B), bolted to the
+            // beam. Everything below still runs for other conditions, so only the visible bolts
+            // change.
             if (_momentConnectionsModel.Calculations.ConnectionCondition == "B-B" || _momentConnectionsModel.Calculations.ConnectionCondition == "W-B")
             {
                 g1.FillRectangle(RedBrush, lbp);        //Start generating shear tab bolts. First bolt
@@ -580,6 +581,16 @@ namespace MomentConnectionsManager.Services
             YellowBrush.Dispose();
             MediumSpringGreenBrush.Dispose();
             RedBrush.Dispose();
+            RightString.Dispose();
+            CenterString.Dispose();
+            TinyFont.Dispose();
+            SpringGreenBrush.Dispose();
+            DarkTurqBrush.Dispose();
+            TurquoiseBrush.Dispose();
+            WhiteSmokeBrush.Dispose();
+            BlackBrush.Dispose();
+            BeamPath.Dispose();
+            AzPath.Dispose();
 
             return g1Bitmap;
         }

@@ -273,6 +273,14 @@ namespace MomentConnectionsManager.Services
             yellowBrush.Dispose();
             FinPlateBrush.Dispose();
             redBrush.Dispose();
+            sf.Dispose();
+            column_beamBrush.Dispose();
+            angle_BeamBrush.Dispose();
+            angle_SupportBrush.Dispose();
+            gObjColorBrush.Dispose();
+            bdgp.Dispose();
+            tdgp.Dispose();
+            bolt.Dispose();
 
             return bmp;
         }
@@ -498,6 +506,17 @@ namespace MomentConnectionsManager.Services
             yellowBrush.Dispose();
             FinPlate.Dispose();
             redBrush.Dispose();
+            sf.Dispose();
+            lyellowBrush.Dispose();
+            column_beamBrush.Dispose();
+            angle_BeamBrush.Dispose();
+            angle_SupportBrush.Dispose();
+            gObjColorBrush.Dispose();
+            tdgp.Dispose();
+            bdgp.Dispose();
+            bolt.Dispose();
+            bdgpK.Dispose();
+            tdgpK.Dispose();
 
             return bmp;
         }

@@ -59,6 +59,8 @@ namespace MomentConnectionsManager.Services
 			Font drawFont11 = new("Arial", 10, FontStyle.Bold);
 			Font drawFont9 = new("Arial", 9, FontStyle.Bold);
 			Font drawFont8 = new("Arial", 8, FontStyle.Bold);
+			Font drawFontItalic = new("Arial", 10, FontStyle.Italic);
+			Font drawFont12 = new("Arial", 12, FontStyle.Bold);
 			SizeF stringSize;
 			stringSize = e.Graphics.MeasureString(_momentConnectionsModel.GlobalVariables.CompanyName, drawFont11);
 			SizeF stringSize9;
@@ -166,11 +168,20 @@ namespace MomentConnectionsManager.Services
 			e.Graphics.DrawString(DateTime.Today.ToShortDateString(), drawFont1, Brushes.Black, 750, 120, drawFormatRight);
 			e.Graphics.DrawLine(Pens.Black, new Point(100, 156), new Point(750, 156));
 			e.Graphics.DrawLine(Pens.Black, new Point(100, 158), new Point(750, 158));
-			e.Graphics.DrawString("ALNORIO Steel " + _momentConnectionsModel.GlobalVariables.Version, new Font("Arial", 10, FontStyle.Italic), Brushes.Red, 100, 160);
-			e.Graphics.DrawString("MOMENT CONNECTION DESIGN", new Font("Arial", 12, FontStyle.Bold), Brushes.Red, 425, 159, drawFormatCenter);
-			e.Graphics.DrawString("www.bravelin.com", new Font("Arial", 10, FontStyle.Italic), Brushes.Red, 750, 160, drawFormatRight);
+			e.Graphics.DrawString("ALNORIO Steel " + _momentConnectionsModel.GlobalVariables.Version, drawFontItalic, Brushes.Red, 100, 160);
+			e.Graphics.DrawString("MOMENT CONNECTION DESIGN", drawFont12, Brushes.Red, 425, 159, drawFormatCenter);
+			e.Graphics.DrawString("www.bravelin.com", drawFontItalic, Brushes.Red, 750, 160, drawFormatRight);
 			e.Graphics.DrawLine(Pens.Black, new Point(100, 178), new Point(750, 178));
 			e.Graphics.DrawLine(Pens.Black, new Point(100, 180), new Point(750, 180));
+			drawFormatCenter.Dispose();
+			drawFormatRight.Dispose();
+			drawFormat1.Dispose();
+			drawFont1.Dispose();
+			drawFont11.Dispose();
+			drawFont9.Dispose();
+			drawFont8.Dispose();
+			drawFontItalic.Dispose();
+			drawFont12.Dispose();
 		}
 		/// <summary>
 		/// Draws "page of total" and, in demo mode, the watermark at 1.5 times its size.
@@ -182,10 +193,11 @@ namespace MomentConnectionsManager.Services
 			{
 				Alignment = StringAlignment.Far
 			};
+			Font drawFont8 = new("Arial", 8);
 			// The transform is cleared so the footer lands at fixed page coordinates even if the
 			// body shifted the drawing.
 			e.Graphics.ResetTransform();
-            e.Graphics.DrawString(page.ToString() + " of " + _momentConnectionsModel.GlobalVariables.TotalPages.ToString(), new Font("Arial", 8), Brushes.Black, 750, 1040, drawFormatRight);
+            e.Graphics.DrawString(page.ToString() + " of " + _momentConnectionsModel.GlobalVariables.TotalPages.ToString(), drawFont8, Brushes.Black, 750, 1040, drawFormatRight);
 			if (_momentConnectionsModel.GlobalVariables.Demo == "y")
 			{
 				e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -193,6 +205,8 @@ namespace MomentConnectionsManager.Services
 				int height = (int)Math.Max(_momentConnectionsModel.GlobalVariables.Watermark.Height * 1.5, 1.0);
 				e.Graphics.DrawImage(_momentConnectionsModel.GlobalVariables.Watermark, new Rectangle(200, 300, width, height), new Rectangle(0, 0, _momentConnectionsModel.GlobalVariables.Watermark.Width, _momentConnectionsModel.GlobalVariables.Watermark.Height), GraphicsUnit.Pixel);
 			}
+			drawFormatRight.Dispose();
+			drawFont8.Dispose();
 		}
 	}
 }
