@@ -55,43 +55,43 @@ namespace MomentConnectionsManager.Services
             // value. It throws OverflowException once a scaled value falls outside the Int16
             // range. The support runs from y = -2 past the bottom edge so that no top or bottom
             // outline shows.
-            Rectangle spr = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support / 2 * scale), -2, (int)Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support * scale), (int)Convert.ToInt16((250) * scale));
-            Rectangle cr = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Bf / 2 * scale), y_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * scale), (int)Convert.ToInt16(_momentConnectionsModel.Properties.Bf * scale), (int)Convert.ToInt16(_momentConnectionsModel.Properties.Depth * scale));
-            Rectangle webr = new Rectangle(x_columncenter - 150, y_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * scale), 300, (int)Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * scale));
+            Rectangle spr = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support / 2 * scale), -2, Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support * scale), Convert.ToInt16((250) * scale));
+            Rectangle cr = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Bf / 2 * scale), y_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * scale), Convert.ToInt16(_momentConnectionsModel.Properties.Bf * scale), Convert.ToInt16(_momentConnectionsModel.Properties.Depth * scale));
+            Rectangle webr = new Rectangle(x_columncenter - 150, y_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * scale), 300, Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * scale));
             Rectangle webincolumnr = new Rectangle(x_columncenter - 150, y_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * scale) + Convert.ToInt16(_momentConnectionsModel.Properties.Tf_support * scale), 300, (Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * scale) - Convert.ToInt16(2 * _momentConnectionsModel.Properties.Tf_support * scale)));
             // The shear connector sits against the left face of the web. It is shifted up by
             // ConnectorEccToBeamCL, so a positive eccentricity places it above the beam
             // centreline, because screen y grows downward.
-            Rectangle connectionr = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Tw / 2 * scale) - Convert.ToInt16(_momentConnectionsModel.Geometry.AngleLegOnSupportDim * scale), y_columncenter - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorLength / 2 * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorEccToBeamCL * scale), (int)Convert.ToInt16(_momentConnectionsModel.Geometry.AngleLegOnSupportDim * scale), (int)Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorLength * scale));
+            Rectangle connectionr = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Tw / 2 * scale) - Convert.ToInt16(_momentConnectionsModel.Geometry.AngleLegOnSupportDim * scale), y_columncenter - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorLength / 2 * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorEccToBeamCL * scale), Convert.ToInt16(_momentConnectionsModel.Geometry.AngleLegOnSupportDim * scale), Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorLength * scale));
             // This is the outstanding leg, drawn as a strip ConnectorThickness wide at the right
             // edge of the connector rectangle.
-            Rectangle connection2r = new Rectangle(connectionr.Right - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorThickness * scale), connectionr.Top, (int)Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorThickness * scale), connectionr.Height);
+            Rectangle connection2r = new Rectangle(connectionr.Right - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorThickness * scale), connectionr.Top, Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorThickness * scale), connectionr.Height);
             // Bolt head in the support leg, centred ConnectorHorizontalEdge in from the
             // connector's left edge and ConnectorVerticalEdge down from its top. This rectangle is
             // the top bolt row; lower rows reuse it under a translated transform.
-            Rectangle boltr = new Rectangle(connectionr.Left + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorHorizontalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale), connectionr.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale), (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * scale), (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * scale));
+            Rectangle boltr = new Rectangle(connectionr.Left + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorHorizontalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale), connectionr.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale), Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * scale), Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * scale));
             // Bolt shank through the outstanding leg and web, seen edge-on. It is half a bolt
             // diameter tall and extends 2 px past each side, hence the -2 and +4.
-            Rectangle boltshankr = new Rectangle(connection2r.Left - 2, connectionr.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 4 * scale), Convert.ToInt16((_momentConnectionsModel.Properties.Tw + _momentConnectionsModel.Calculations.ConnectorThickness) * scale) + 4, (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale));
+            Rectangle boltshankr = new Rectangle(connection2r.Left - 2, connectionr.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 4 * scale), Convert.ToInt16((_momentConnectionsModel.Properties.Tw + _momentConnectionsModel.Calculations.ConnectorThickness) * scale) + 4, Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale));
             // Mirror of boltr on the second angle. The second angle is drawn translated by
             // connectionr.Width + Tw, so this is the same horizontal edge measured back from that
             // copy's right side.
-            Rectangle bolt2r = new Rectangle(connectionr.Right + connectionr.Width + Convert.ToInt16(_momentConnectionsModel.Properties.Tw * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorHorizontalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale), connectionr.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale), (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * scale), (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * scale));
+            Rectangle bolt2r = new Rectangle(connectionr.Right + connectionr.Width + Convert.ToInt16(_momentConnectionsModel.Properties.Tw * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorHorizontalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale), connectionr.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale), Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * scale), Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * scale));
             // Shank for the double-angle case, long enough to pass through both outstanding legs
             // and the web.
-            Rectangle bolt2shankr = new Rectangle(connection2r.Left - 2, connectionr.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 4 * scale), Convert.ToInt16((_momentConnectionsModel.Properties.Tw + 2 * _momentConnectionsModel.Calculations.ConnectorThickness) * scale) + 4, (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale));
+            Rectangle bolt2shankr = new Rectangle(connection2r.Left - 2, connectionr.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge * scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 4 * scale), Convert.ToInt16((_momentConnectionsModel.Properties.Tw + 2 * _momentConnectionsModel.Calculations.ConnectorThickness) * scale) + 4, Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale));
             // Which HSS dimension is shown as the support width depends on the connecting face.
-            Rectangle HSSFinPlater; if (_momentConnectionsModel.Geometry.ConnectingFace == "Short Face") { HSSFinPlater = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.b_HSS_support / 2 * scale), -2, (int)Convert.ToInt16(_momentConnectionsModel.Properties.b_HSS_support * scale), (int)Convert.ToInt16((250) * scale)); }
-            else { HSSFinPlater = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Ht_HSS_support / 2 * scale), -2, (int)Convert.ToInt16(_momentConnectionsModel.Properties.Ht_HSS_support * scale), (int)Convert.ToInt16((250) * scale)); }
+            Rectangle HSSFinPlater; if (_momentConnectionsModel.Geometry.ConnectingFace == "Short Face") { HSSFinPlater = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.b_HSS_support / 2 * scale), -2, Convert.ToInt16(_momentConnectionsModel.Properties.b_HSS_support * scale), Convert.ToInt16((250) * scale)); }
+            else { HSSFinPlater = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Properties.Ht_HSS_support / 2 * scale), -2, Convert.ToInt16(_momentConnectionsModel.Properties.Ht_HSS_support * scale), Convert.ToInt16((250) * scale)); }
             // The top plate sits directly on top of the beam's top flange. The bottom plate hangs
             // directly under the bottom flange.
-            Rectangle flangeplatetopr = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateWidth / 2 * scale), cr.Top - Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateThickness * scale), (int)Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateWidth * scale), (int)Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateThickness * scale));
-            Rectangle flangeplatebottomr = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateWidth / 2 * scale), cr.Bottom, (int)Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateWidth * scale), (int)Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateThickness * scale));
+            Rectangle flangeplatetopr = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateWidth / 2 * scale), cr.Top - Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateThickness * scale), Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateWidth * scale), Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateThickness * scale));
+            Rectangle flangeplatebottomr = new Rectangle(x_columncenter - Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateWidth / 2 * scale), cr.Bottom, Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateWidth * scale), Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateThickness * scale));
             // Flange plate bolt shank through the plate plus the flange, seen edge-on and centred
             // on the plate's right edge. It is later shifted left by the transverse edge distance,
             // and again for the opposite bolt line.
-            Rectangle fpboltr = new Rectangle(flangeplatetopr.Right - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 4 * scale), flangeplatetopr.Top - 2, (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 2 * scale), flangeplatetopr.Height + Convert.ToInt16(_momentConnectionsModel.Properties.Tf * scale) + 4);
-            Rectangle fpbolt2r = new Rectangle(flangeplatetopr.Right - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 4 * scale), flangeplatebottomr.Top - Convert.ToInt16(_momentConnectionsModel.Properties.Tf * scale) - 2, (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 2 * scale), flangeplatetopr.Height + Convert.ToInt16(_momentConnectionsModel.Properties.Tf * scale) + 4);
+            Rectangle fpboltr = new Rectangle(flangeplatetopr.Right - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 4 * scale), flangeplatetopr.Top - 2, Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 2 * scale), flangeplatetopr.Height + Convert.ToInt16(_momentConnectionsModel.Properties.Tf * scale) + 4);
+            Rectangle fpbolt2r = new Rectangle(flangeplatetopr.Right - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 4 * scale), flangeplatebottomr.Top - Convert.ToInt16(_momentConnectionsModel.Properties.Tf * scale) - 2, Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 2 * scale), flangeplatetopr.Height + Convert.ToInt16(_momentConnectionsModel.Properties.Tf * scale) + 4);
             int x; int y;
             // Outline of the I-section: 13 points going clockwise from the top-left corner around
             // both flanges and the web. The last point repeats the first so that the outline
@@ -307,8 +307,8 @@ namespace MomentConnectionsManager.Services
             if (_momentConnectionsModel.Calculations.ConnectorEccToBeamCL != 0) { gr.DrawLine(p, connectionr.Left - 12, connectionr.Top + connectionr.Height / 2, cr.Right + 25 + 6, connectionr.Top + connectionr.Height / 2); }
             p.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
-            gr.DrawString("CL", drawFontSmall, Brushes.Black, (float)(connectionr.Left - 20 - 10), (float)(y_columncenter - 14), drawFormatright);
-            gr.DrawString(_momentConnectionsModel.Properties.BeamDesignation, drawFontSmall, Brushes.Black, (float)(connectionr.Left - 5 - 10), (float)(y_columncenter + 2), drawFormatright);
+            gr.DrawString("CL", drawFontSmall, Brushes.Black, connectionr.Left - 20 - 10, y_columncenter - 14, drawFormatright);
+            gr.DrawString(_momentConnectionsModel.Properties.BeamDesignation, drawFontSmall, Brushes.Black, connectionr.Left - 5 - 10, y_columncenter + 2, drawFormatright);
 
             // Eccentricity dimension, drawn 25 px right of the beam with short 45-degree ticks at
             // each end. The negative branch draws the magnitude. Both branches place the label at
@@ -319,14 +319,14 @@ namespace MomentConnectionsManager.Services
                 gr.DrawLine(p, cr.Right + 25, connectionr.Top + connectionr.Height / 2 - 4, cr.Right + 25, y_columncenter + 4);
                 gr.DrawLine(p, cr.Right + 25 - 3, connectionr.Top + connectionr.Height / 2 + 3, cr.Right + 25 + 3, connectionr.Top + connectionr.Height / 2 - 3);
                 gr.DrawLine(p, cr.Right + 25 - 3, y_columncenter + 3, cr.Right + 25 + 3, y_columncenter - 3);
-                gr.DrawString((_momentConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(cr.Right + 32), (float)(y_columncenter - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorEccToBeamCL / 2 * scale) - 5));
+                gr.DrawString((_momentConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, cr.Right + 32, y_columncenter - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorEccToBeamCL / 2 * scale) - 5);
             }
             else if (_momentConnectionsModel.Calculations.ConnectorEccToBeamCL < 0)
             {
                 gr.DrawLine(p, cr.Right + 25, connectionr.Top + connectionr.Height / 2 + 4, cr.Right + 25, y_columncenter - 4);
                 gr.DrawLine(p, cr.Right + 25 - 3, connectionr.Top + connectionr.Height / 2 + 3, cr.Right + 25 + 3, connectionr.Top + connectionr.Height / 2 - 3);
                 gr.DrawLine(p, cr.Right + 25 - 3, y_columncenter + 3, cr.Right + 25 + 3, y_columncenter - 3);
-                gr.DrawString(Math.Abs(_momentConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(cr.Right + 32), (float)(y_columncenter - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorEccToBeamCL / 2 * scale) - 5));
+                gr.DrawString(Math.Abs(_momentConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, cr.Right + 32, y_columncenter - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorEccToBeamCL / 2 * scale) - 5);
             }
 
             // The vertical edge and spacing dimensions are measured from whichever connector end
@@ -357,11 +357,11 @@ namespace MomentConnectionsManager.Services
                         gr.DrawLine(p, cr.Right + 25 - 3, connectionr.Top + 3, cr.Right + 25 + 3, connectionr.Top - 3);
                         gr.ResetTransform();
 
-                        gr.DrawString(_momentConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(cr.Right + 32), (float)(connectionr.Top + Convert.ToInt16((_momentConnectionsModel.Calculations.ConnectorVerticalEdge + _momentConnectionsModel.Geometry.BoltVerticalSpacing / 2) * scale) - 5));
-                        gr.DrawString(_momentConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(cr.Right + 32), (float)(connectionr.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * scale) - 5));
+                        gr.DrawString(_momentConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, cr.Right + 32, connectionr.Top + Convert.ToInt16((_momentConnectionsModel.Calculations.ConnectorVerticalEdge + _momentConnectionsModel.Geometry.BoltVerticalSpacing / 2) * scale) - 5);
+                        gr.DrawString(_momentConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, cr.Right + 32, connectionr.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * scale) - 5);
                     }
                     else
-                        gr.DrawString(_momentConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(cr.Right + 32), (float)(connectionr.Top - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * scale) - 5));
+                        gr.DrawString(_momentConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, cr.Right + 32, connectionr.Top - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * scale) - 5);
                 }
                 else
                 {
@@ -382,11 +382,11 @@ namespace MomentConnectionsManager.Services
                         gr.DrawLine(p, cr.Right + 25 - 3, connectionr.Bottom + 3, cr.Right + 25 + 3, connectionr.Bottom - 3);
                         gr.ResetTransform();
 
-                        gr.DrawString(_momentConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(cr.Right + 32), (float)(connectionr.Bottom - Convert.ToInt16((_momentConnectionsModel.Calculations.ConnectorVerticalEdge + _momentConnectionsModel.Geometry.BoltVerticalSpacing / 2) * scale) - 5));
-                        gr.DrawString(_momentConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(cr.Right + 32), (float)(connectionr.Bottom - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * scale) - 5));
+                        gr.DrawString(_momentConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, cr.Right + 32, connectionr.Bottom - Convert.ToInt16((_momentConnectionsModel.Calculations.ConnectorVerticalEdge + _momentConnectionsModel.Geometry.BoltVerticalSpacing / 2) * scale) - 5);
+                        gr.DrawString(_momentConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, cr.Right + 32, connectionr.Bottom - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * scale) - 5);
                     }
                     else
-                        gr.DrawString(_momentConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(cr.Right + 32), (float)(connectionr.Bottom + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * scale) - 5));
+                        gr.DrawString(_momentConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, cr.Right + 32, connectionr.Bottom + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * scale) - 5);
                 }
             }
             else
@@ -396,7 +396,7 @@ namespace MomentConnectionsManager.Services
                 gr.DrawLine(p, cr.Right + 25, connectionr.Top + connectionr.Height / 2 + 4, cr.Right + 25, connectionr.Top - 4);
                 gr.DrawLine(p, cr.Right + 5, connectionr.Top, cr.Right + 30, connectionr.Top);
                 gr.DrawLine(p, cr.Right + 25 - 3, connectionr.Top + 3, cr.Right + 25 + 3, connectionr.Top - 3);
-                gr.DrawString((_momentConnectionsModel.Calculations.ConnectorLengthWelded / 2).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(cr.Right + 32), (float)(connectionr.Top + connectionr.Height / 4 - 3));
+                gr.DrawString((_momentConnectionsModel.Calculations.ConnectorLengthWelded / 2).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, cr.Right + 32, connectionr.Top + connectionr.Height / 4 - 3);
             }
 
             gr.ResetTransform();
@@ -411,7 +411,7 @@ namespace MomentConnectionsManager.Services
                 gr.DrawLine(p, boltr.Right - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale) + 4, cr.Top - 16 + 4, connectionr.Left - 4, cr.Top - 16 + 4);
                 gr.DrawLine(p, boltr.Right - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale) - 3, cr.Top - 16 + 4 + 3, boltr.Right - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * scale) + 3, cr.Top - 16 + 4 - 3);
                 gr.DrawLine(p, connectionr.Left - 3, cr.Top - 16 + 4 + 3, connectionr.Left + 3, cr.Top - 16 + 4 - 3);
-                gr.DrawString(_momentConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(connectionr.Left - 7), (float)(cr.Top - 20), drawFormatright);
+                gr.DrawString(_momentConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, connectionr.Left - 7, cr.Top - 20, drawFormatright);
             }
 
             // Width of the support leg (AngleLegOnSupportDim). When the bolt edge dimension is
@@ -424,10 +424,10 @@ namespace MomentConnectionsManager.Services
             gr.DrawLine(p, connectionr.Left - 3, cr.Top - 26 + 4 + 3, connectionr.Left + 3, cr.Top - 26 + 4 - 3);
             if (_momentConnectionsModel.Calculations.ConnectionCondition == "B-B" || _momentConnectionsModel.Calculations.ConnectionCondition == "B-W")
             {
-                gr.DrawString(_momentConnectionsModel.Geometry.AngleLegOnSupportDim.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(connectionr.Left - 7), (float)(cr.Top - 30), drawFormatright);
+                gr.DrawString(_momentConnectionsModel.Geometry.AngleLegOnSupportDim.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, connectionr.Left - 7, cr.Top - 30, drawFormatright);
             }
             else
-                gr.DrawString(_momentConnectionsModel.Geometry.AngleLegOnSupportDim.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(connectionr.Left + connectionr.Width / 2), (float)(cr.Top - 26 - 10), drawFormatcenter);
+                gr.DrawString(_momentConnectionsModel.Geometry.AngleLegOnSupportDim.ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, connectionr.Left + connectionr.Width / 2, cr.Top - 26 - 10, drawFormatcenter);
 
             if (_momentConnectionsModel.Geometry.MomentConnectionType == "Flange-Plated" && _momentConnectionsModel.Geometry.FlangePlateConn == "Bolted")
             {
@@ -436,7 +436,7 @@ namespace MomentConnectionsManager.Services
                 gr.DrawLine(p, flangeplatetopr.Right - Convert.ToInt16(_momentConnectionsModel.Geometry.TransvEdge_FlangePlate * scale) - 4, cr.Top - 26 + 4, flangeplatetopr.Right + 4, cr.Top - 26 + 4);
                 gr.DrawLine(p, flangeplatetopr.Right - Convert.ToInt16(_momentConnectionsModel.Geometry.TransvEdge_FlangePlate * scale) - 3, cr.Top - 26 + 4 + 3, flangeplatetopr.Right - Convert.ToInt16(_momentConnectionsModel.Geometry.TransvEdge_FlangePlate * scale) + 3, cr.Top - 26 + 4 - 3);
                 gr.DrawLine(p, flangeplatetopr.Right - 3, cr.Top - 26 + 4 + 3, flangeplatetopr.Right + 3, cr.Top - 26 + 4 - 3);
-                gr.DrawString((_momentConnectionsModel.Geometry.TransvEdge_FlangePlate).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, (float)(flangeplatetopr.Right + 5), (float)(cr.Top - 30));
+                gr.DrawString((_momentConnectionsModel.Geometry.TransvEdge_FlangePlate).ToString("F2") + " " + _momentConnectionsModel.UnitsVariables.Inches, drawFontSmall, Brushes.Black, flangeplatetopr.Right + 5, cr.Top - 30);
             }
 
             gr.ResetTransform();
@@ -472,7 +472,7 @@ namespace MomentConnectionsManager.Services
 
                     gr.DrawLine(p, connectionr.Left - 45, connectionr.Bottom, connectionr.Left - 45, connectionr.Bottom + 10);
                     gr.DrawLine(p, connectionr.Left - 35, connectionr.Bottom, connectionr.Left - 45, connectionr.Bottom + 10);
-                    gr.DrawString(_momentConnectionsModel.Materials.WeldSizeString, drawFontSmall, Brushes.Black, (float)(connectionr.Left - 70), (float)(connectionr.Bottom));
+                    gr.DrawString(_momentConnectionsModel.Materials.WeldSizeString, drawFontSmall, Brushes.Black, connectionr.Left - 70, connectionr.Bottom);
                 }
                 else
                 {
@@ -485,7 +485,7 @@ namespace MomentConnectionsManager.Services
 
                     gr.DrawLine(p, connectionr.Left - 45 + 10, connectionr.Top - 20, connectionr.Left - 45 + 10, connectionr.Top - 20 + 10);
                     gr.DrawLine(p, connectionr.Left - 35 + 10, connectionr.Top - 20, connectionr.Left - 45 + 10, connectionr.Top - 20 + 10);
-                    gr.DrawString(_momentConnectionsModel.Materials.WeldSizeString, drawFontSmall, Brushes.Black, (float)(connectionr.Left - 70 + 10), (float)(connectionr.Top - 20 + 1));
+                    gr.DrawString(_momentConnectionsModel.Materials.WeldSizeString, drawFontSmall, Brushes.Black, connectionr.Left - 70 + 10, connectionr.Top - 20 + 1);
                     gr.ResetTransform();
                 }
 
@@ -500,8 +500,8 @@ namespace MomentConnectionsManager.Services
 
                 gr.DrawLine(p, connectionr.Left - 45 - 10, connectionr.Bottom + 10, connectionr.Left - 45 - 10, connectionr.Bottom + 10 + 10);
                 gr.DrawLine(p, connectionr.Left - 35 - 10, connectionr.Bottom + 10, connectionr.Left - 45 - 10, connectionr.Bottom + 10 + 10);
-                gr.DrawString(_momentConnectionsModel.Materials.WeldSizeString, drawFontSmall, Brushes.Black, (float)(connectionr.Left - 80), (float)(connectionr.Bottom + 10));
-                gr.DrawString(_momentConnectionsModel.Geometry.WeldSupportBottom_k.ToString("F1"), drawFontSmall, Brushes.Black, (float)(connectionr.Left - 42), (float)(connectionr.Bottom + 10));
+                gr.DrawString(_momentConnectionsModel.Materials.WeldSizeString, drawFontSmall, Brushes.Black, connectionr.Left - 80, connectionr.Bottom + 10);
+                gr.DrawString(_momentConnectionsModel.Geometry.WeldSupportBottom_k.ToString("F1"), drawFontSmall, Brushes.Black, connectionr.Left - 42, connectionr.Bottom + 10);
                 gr.ResetTransform();
 
                 // Callout for the top return weld, labelled with twice the shear connection weld
@@ -514,8 +514,8 @@ namespace MomentConnectionsManager.Services
 
                 gr.DrawLine(p, connectionr.Left - 45, connectionr.Top - 20, connectionr.Left - 45, connectionr.Top - 20 + 10);
                 gr.DrawLine(p, connectionr.Left - 35, connectionr.Top - 20, connectionr.Left - 45, connectionr.Top - 20 + 10);
-                gr.DrawString(_momentConnectionsModel.Materials.WeldSizeString, drawFontSmall, Brushes.Black, (float)(connectionr.Left - 70), (float)(connectionr.Top - 20 + 1));
-                gr.DrawString((2 * _momentConnectionsModel.Calculations.WeldSize_ShearConn).ToString("F1"), drawFontSmall, Brushes.Black, (float)(connectionr.Left - 34), (float)(connectionr.Top - 20 + 1));
+                gr.DrawString(_momentConnectionsModel.Materials.WeldSizeString, drawFontSmall, Brushes.Black, connectionr.Left - 70, connectionr.Top - 20 + 1);
+                gr.DrawString((2 * _momentConnectionsModel.Calculations.WeldSize_ShearConn).ToString("F1"), drawFontSmall, Brushes.Black, connectionr.Left - 34, connectionr.Top - 20 + 1);
             }
 
             // For welded flanges, the red lines mark welds across both flange ends. The single
@@ -538,8 +538,8 @@ namespace MomentConnectionsManager.Services
 
                 gr.DrawLine(p, cr.Right + 50, cr.Bottom + 10 + 15, cr.Right + 50, cr.Bottom + 20 + 15);
                 gr.DrawLine(p, cr.Right + 50, cr.Bottom + 10 + 15, cr.Right + 60, cr.Bottom + 20 + 15);
-                gr.DrawString("CJP  EA", drawFontSmall, Brushes.Black, (float)(cr.Right + 70 + 10), (float)(cr.Bottom + 10 + 4));
-                gr.DrawString("FLANGE", drawFontSmall, Brushes.Black, (float)(cr.Right + 70 + 10), (float)(cr.Bottom + 10 + 14));
+                gr.DrawString("CJP  EA", drawFontSmall, Brushes.Black, cr.Right + 70 + 10, cr.Bottom + 10 + 4);
+                gr.DrawString("FLANGE", drawFontSmall, Brushes.Black, cr.Right + 70 + 10, cr.Bottom + 10 + 14);
                 gr.ResetTransform();
             }
 

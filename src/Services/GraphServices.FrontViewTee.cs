@@ -77,20 +77,20 @@ namespace MomentConnectionsManager.Services
             //Beam Flange Rectangle
             var _rbf = new Rectangle(_px - Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support / 2 * _scale), // from Beam column CL to left
                 -2, // from Beam column CL upwards
-                (int)Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support * _scale), // ength
-                (int)Convert.ToInt16(250 * _scale)); // Height?
+                Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support * _scale), // Width
+                Convert.ToInt16(250 * _scale)); // Height
 
             // Beam Rectangle
             var _rcol = new Rectangle(_px - Convert.ToInt16(_momentConnectionsModel.Properties.Bf / 2 * _scale),
                 _pyw - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * _scale),
-                (int)Convert.ToInt16(_momentConnectionsModel.Properties.Bf * _scale),
-                (int)Convert.ToInt16(_momentConnectionsModel.Properties.Depth * _scale));
+                Convert.ToInt16(_momentConnectionsModel.Properties.Bf * _scale),
+                Convert.ToInt16(_momentConnectionsModel.Properties.Depth * _scale));
 
             // Support Rectangle -- Column?
             var _rbm = new Rectangle(_px - 150,
                 _pyw - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * _scale),
                 300,
-                (int)Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * _scale));
+                Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * _scale));
 
             // Support Rectangle
             var _rwrz = new Rectangle(_px - 150,
@@ -102,39 +102,39 @@ namespace MomentConnectionsManager.Services
             // Column Flange Rectangle
             var _rcf = new Rectangle(_px - Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support / 2 * _scale),
                 -2,
-                (int)Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * _scale),
-                (int)Convert.ToInt16(250 * _scale));
+                Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * _scale),
+                Convert.ToInt16(250 * _scale));
 
             // Column Flange WedRect
             var _rcwrz = new Rectangle(_px - Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support / 2 * _scale) + Convert.ToInt16(_momentConnectionsModel.Properties.Tf_support * _scale),
                 -2,
                 Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * _scale) - Convert.ToInt16(2 * _momentConnectionsModel.Properties.Tf_support * _scale),
-                (int)Convert.ToInt16(250 * _scale));
+                Convert.ToInt16(250 * _scale));
 
             // Tee Rectangle
             var _rtbf = new Rectangle(
                 _px - Convert.ToInt16(_momentConnectionsModel.Properties.Tw / 2 * _scale) - Convert.ToInt16(_momentConnectionsModel.Properties.Tw_tee / 2 * _scale) - Convert.ToInt16(_momentConnectionsModel.Properties.Bf_tee / 2 * _scale),
                 _pyw - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorLength / 2 * _scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorEccToBeamCL * _scale),
-                (int)Convert.ToInt16(_momentConnectionsModel.Properties.Bf_tee * _scale),
-                (int)Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorLength * _scale));
+                Convert.ToInt16(_momentConnectionsModel.Properties.Bf_tee * _scale),
+                Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorLength * _scale));
 
             // Tee Web Rectangle
             var _rtwrz = new Rectangle(_px - Convert.ToInt16(_momentConnectionsModel.Properties.Tw / 2 * _scale) - Convert.ToInt16(_momentConnectionsModel.Properties.Tw_tee * _scale),
                 _rtbf.Top,
-                (int)Convert.ToInt16(_momentConnectionsModel.Properties.Tw_tee * _scale),
+                Convert.ToInt16(_momentConnectionsModel.Properties.Tw_tee * _scale),
                 _rtbf.Height);
 
             // Bolt
             var _rslb = new Rectangle(_rtbf.Left + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorHorizontalEdge * _scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * _scale),
                 _rtbf.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge * _scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * _scale),
-                (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * _scale),
-                (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * _scale));
+                Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * _scale),
+                Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn * _scale));
 
             // WeldSupportRect
             var _rsb = new Rectangle(_rtwrz.Left - 2,
                 _rtbf.Top + Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorVerticalEdge * _scale) - Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 4 * _scale),
                 Convert.ToInt16((_momentConnectionsModel.Properties.Tw + _momentConnectionsModel.Calculations.ConnectorThickness) * _scale) + 4,
-                (int)Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * _scale));
+                Convert.ToInt16(_momentConnectionsModel.Calculations.BoltDiameter_ShearConn / 2 * _scale));
 
             // Weld Size
             // Weld - path

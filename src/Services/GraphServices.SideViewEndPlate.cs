@@ -199,12 +199,12 @@ namespace MomentConnectionsManager.Services
                 // from the width the design used.
                 gr.DrawString((nub.Width / scale).ToString("F2") +
                                       " " + _momentConnectionsModel.UnitsVariables.Inches, f_small,
-                    Brushes.Black, (float)(nub.Left + (nub.Width / 2)),
+                    Brushes.Black, nub.Left + (nub.Width / 2),
                     endPlate.Bottom + 10 - 13, stringFormat);
 
                 gr.DrawString(_momentConnectionsModel.Geometry.StiffenerThickness.ToString("F2") +
                                       " " + _momentConnectionsModel.UnitsVariables.Inches +
-                                      " STIFFENER", f_small, Brushes.Black, (float)(nub.Left + (nub.Width / 2) + 15),
+                                      " STIFFENER", f_small, Brushes.Black, nub.Left + (nub.Width / 2) + 15,
                     endPlate.Top + 5);
                 gr.DrawLine(p, nub.Left + (nub.Width / 2) - 5, beamFrontFlange.Top - 10, nub.Left + +(nub.Width / 2) + 10,
                     endPlate.Top + 12);
@@ -299,10 +299,10 @@ namespace MomentConnectionsManager.Services
             gr.DrawString(_momentConnectionsModel.Geometry.EndPlateWidth.ToString("F2") + " x " +
                           _momentConnectionsModel.Calculations.EndPlateLength.ToString("F2") + " " +
                           _momentConnectionsModel.UnitsVariables.Inches, f_small,
-                Brushes.Black, (float)endPlate.Right + 15,
+                Brushes.Black, endPlate.Right + 15,
                 startingy + 14);
 
-            gr.DrawString("END PLATE", f_small, Brushes.Black, (float)endPlate.Right + 20,
+            gr.DrawString("END PLATE", f_small, Brushes.Black, endPlate.Right + 20,
                 startingy + 27);
 
             gr.DrawLine(p, endPlate.Right, startingy + 10, endPlate.Right + 10,

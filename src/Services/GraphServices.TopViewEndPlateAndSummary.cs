@@ -71,17 +71,17 @@ namespace MomentConnectionsManager.Services
 
 			// Convert.ToInt16 throws OverflowException above 32767 scaled pixels. It also rounds
 			// to the nearest even value at .5 rather than truncating.
-			Rectangle rect1 = new(xO - System.Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * zoom), yO - System.Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support / 2 * zoom), (int)System.Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * zoom), (int)System.Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support * zoom));
-			Rectangle rect4 = new(xO, yO - System.Convert.ToInt16(_momentConnectionsModel.Properties.Bf / 2 * zoom), (int)System.Convert.ToInt16(200 * zoom), (int)System.Convert.ToInt16(_momentConnectionsModel.Properties.Bf * zoom));
-			Rectangle rect5 = new(xO, yO - System.Convert.ToInt16(_momentConnectionsModel.Properties.Tw / 2 * zoom), (int)System.Convert.ToInt16(200 * zoom), (int)System.Convert.ToInt16(_momentConnectionsModel.Properties.Tw * zoom));
-			Rectangle rectEnd = new(xO, yO - System.Convert.ToInt16(_momentConnectionsModel.Geometry.EndPlateWidth / 2 * zoom), (int)System.Convert.ToInt16(_momentConnectionsModel.Geometry.EndPlateThickness * zoom), (int)System.Convert.ToInt16(_momentConnectionsModel.Geometry.EndPlateWidth * zoom));
+			Rectangle rect1 = new(xO - System.Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * zoom), yO - System.Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support / 2 * zoom), System.Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * zoom), System.Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support * zoom));
+			Rectangle rect4 = new(xO, yO - System.Convert.ToInt16(_momentConnectionsModel.Properties.Bf / 2 * zoom), System.Convert.ToInt16(200 * zoom), System.Convert.ToInt16(_momentConnectionsModel.Properties.Bf * zoom));
+			Rectangle rect5 = new(xO, yO - System.Convert.ToInt16(_momentConnectionsModel.Properties.Tw / 2 * zoom), System.Convert.ToInt16(200 * zoom), System.Convert.ToInt16(_momentConnectionsModel.Properties.Tw * zoom));
+			Rectangle rectEnd = new(xO, yO - System.Convert.ToInt16(_momentConnectionsModel.Geometry.EndPlateWidth / 2 * zoom), System.Convert.ToInt16(_momentConnectionsModel.Geometry.EndPlateThickness * zoom), System.Convert.ToInt16(_momentConnectionsModel.Geometry.EndPlateWidth * zoom));
 			// The bolt bar spans the support flange plus the end plate, with 3 pixels of overhang
 			// on each side. Its height is two thirds of the bolt diameter, centred at the edge
 			// distance below the plate top.
-			Rectangle rectBolt9 = new(xO - System.Convert.ToInt16(_momentConnectionsModel.Properties.Tf_support * zoom) - 3, rectEnd.Top + System.Convert.ToInt16(_momentConnectionsModel.Geometry.HorEdge_EndPlate * zoom) - System.Convert.ToInt16((_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 3.0) * zoom), System.Convert.ToInt16((_momentConnectionsModel.Properties.Tf_support + _momentConnectionsModel.Geometry.EndPlateThickness) * zoom) + 6, (int)System.Convert.ToInt16((_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 1.5) * zoom));
+			Rectangle rectBolt9 = new(xO - System.Convert.ToInt16(_momentConnectionsModel.Properties.Tf_support * zoom) - 3, rectEnd.Top + System.Convert.ToInt16(_momentConnectionsModel.Geometry.HorEdge_EndPlate * zoom) - System.Convert.ToInt16((_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 3.0) * zoom), System.Convert.ToInt16((_momentConnectionsModel.Properties.Tf_support + _momentConnectionsModel.Geometry.EndPlateThickness) * zoom) + 6, System.Convert.ToInt16((_momentConnectionsModel.Calculations.BoltDiameter_MomentConn / 1.5) * zoom));
 			// The stiffener length is half of the plate overhang beyond the beam depth divided by
 			// 0.577. Example: EndPlateLength 18 and Depth 12 give 3 / 0.577 ≈ 5.2 units.
-			Rectangle rectStiff = new(rectEnd.Right, yO - System.Convert.ToInt16(_momentConnectionsModel.Geometry.StiffenerThickness / 2 * zoom), (int)System.Convert.ToInt16((_momentConnectionsModel.Calculations.EndPlateLength - _momentConnectionsModel.Properties.Depth) / 2 / 0.577 * zoom), (int)System.Convert.ToInt16(_momentConnectionsModel.Geometry.StiffenerThickness * zoom));
+			Rectangle rectStiff = new(rectEnd.Right, yO - System.Convert.ToInt16(_momentConnectionsModel.Geometry.StiffenerThickness / 2 * zoom), System.Convert.ToInt16((_momentConnectionsModel.Calculations.EndPlateLength - _momentConnectionsModel.Properties.Depth) / 2 / 0.577 * zoom), System.Convert.ToInt16(_momentConnectionsModel.Geometry.StiffenerThickness * zoom));
 
 			// This traces the column's I-shaped outline as seen in plan. The first point repeats
 			// at the end to close the path.

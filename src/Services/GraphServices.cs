@@ -152,7 +152,7 @@ namespace MomentConnectionsManager.Services
 
             // The offset r6.Height + topplate.Height moves the shape from the top plate level to
             // the bottom plate level.
-            g.TranslateTransform(0, (float)r6.Height + (float)topplate.Height);
+            g.TranslateTransform(0, r6.Height + topplate.Height);
             g.FillPath(redBrush, bdgp);
             
             g.DrawPath(p, bdgp);
@@ -180,7 +180,7 @@ namespace MomentConnectionsManager.Services
                 g.DrawRectangle(p, bottomplate);
                 
 
-                g.TranslateTransform(0, (float)r6.Height + (float)topplate.Height);
+                g.TranslateTransform(0, r6.Height + topplate.Height);
                 g.FillPath(redBrush, bdgp);
                 g.DrawPath(p, bdgp);
 
@@ -242,8 +242,8 @@ namespace MomentConnectionsManager.Services
                 {
                     // For welds, red lines run along the plate-to-flange contact edges, from the
                     // beam start to the plate's outer end.
-                    g.DrawLine(red, (float)r6.Left , (float)topplate.Bottom -1, (float)topplate.Right , (float)topplate.Bottom - 1);
-                    g.DrawLine(red, (float)r6.Left, (float)bottomplate.Top + 2, (float)topplate.Right, (float)bottomplate.Top + 2);
+                    g.DrawLine(red, r6.Left , topplate.Bottom -1, topplate.Right , topplate.Bottom - 1);
+                    g.DrawLine(red, r6.Left, bottomplate.Top + 2, topplate.Right, bottomplate.Top + 2);
 
                 }
             }
