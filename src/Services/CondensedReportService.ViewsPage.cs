@@ -20,18 +20,8 @@ namespace MomentConnectionsManager.Services
             StringFormat _stringFormatRight = new StringFormat();
             _stringFormatRight.Alignment = StringAlignment.Far;
 
-            Font _fontText = new Font("Microsoft Sans Serif", 8.25F);
-            Font _fontTextBold = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
             Font _fontHeading = new Font("Microsoft Sans Serif", 10.0F, FontStyle.Bold | FontStyle.Underline);
 
-            Font _fontWingdings = new Font("Wingdings", 12.0F);
-            Font _fontTextUnderline = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Underline);
-            Font _fontComplianceSymbols = new Font("Segoe UI Emoji", 16.0F);
-            Font _fontGraphText = new Font("Microsoft Sans Serif", 7.0F);
-
-
-            Pen _penGrid = new Pen(Color.Black);
-            SolidBrush _fillWhite = new SolidBrush(Color.White);
             // Shifts everything drawn below up by 120 units, so an image placed at y=360 lands at
             // y=240 on the page. The footer is shifted too.
             e.Graphics.TranslateTransform(0, -120);
@@ -85,15 +75,7 @@ namespace MomentConnectionsManager.Services
             e.HasMorePages = false;
             _stringFormatCenter.Dispose();
             _stringFormatRight.Dispose();
-            _fontText.Dispose();
-            _fontTextBold.Dispose();
             _fontHeading.Dispose();
-            _fontWingdings.Dispose();
-            _fontTextUnderline.Dispose();
-            _fontComplianceSymbols.Dispose();
-            _fontGraphText.Dispose();
-            _penGrid.Dispose();
-            _fillWhite.Dispose();
             e.Graphics.Dispose();
         }
         #endregion

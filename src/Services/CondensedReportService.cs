@@ -35,14 +35,9 @@ namespace MomentConnectionsManager.Services
             Font myFont = new Font("Microsoft Sans Serif", 8.25f);
             Font myFont1 = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
             Font myFont2 = new Font("Microsoft Sans Serif", 10.0f, FontStyle.Bold | FontStyle.Underline);
-            Font myFont3 = new Font("Wingdings", 12);
-            Font myFont4 = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
             // This larger emoji font draws the governing-row arrow. It is drawn at y 851 instead
             // of 860 so that the bigger glyph sits level with the 8.25pt row text.
             Font myFont10 = new Font("Segoe UI Emoji", 16f);
-            Font myFont5 = new Font("Microsoft Sans Serif", 7.0f);
-            Pen myPen = new Pen(Color.Black);
-            SolidBrush myPaint = new SolidBrush(Color.White);
 
 
             // This branch prints the limit-state table and continues on page 3. The else branch
@@ -2531,12 +2526,7 @@ namespace MomentConnectionsManager.Services
             myFont.Dispose();
             myFont1.Dispose();
             myFont2.Dispose();
-            myFont3.Dispose();
-            myFont4.Dispose();
             myFont10.Dispose();
-            myFont5.Dispose();
-            myPen.Dispose();
-            myPaint.Dispose();
             // Disposes the Graphics for this page after all drawing, so nothing may draw on
             // e.Graphics after this call.
             e.Graphics.Dispose();

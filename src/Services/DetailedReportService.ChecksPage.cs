@@ -42,13 +42,8 @@ namespace MomentConnectionsManager.Services
             Font drawFont1 = new Font("Microsoft Sans Serif", 8.25f);
             Font drawFontH1 = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
             Font drawFontHCond = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
-            Font drawFontGlyphs = new Font("Wingdings", 12);    // Font for glyphs
-            Font drawFontHU = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
-            Font drawFontEmoji = new Font("Segoe UI Emoji", 16f);    // Font for emojis
-            Font drawFontComments = new Font("Microsoft Sans Serif", 7f);
             Font drawFontPictures = new Font("Microsoft Sans Serif", 10f, FontStyle.Bold | FontStyle.Underline);
             Pen blackPen = new Pen(Color.Black);
-            SolidBrush whiteBrush = new SolidBrush(Color.White);
 
             // Running height added by this page's check rows, in the same units as the transforms.
             // It is local, so what it collects is not passed back to the caller; the geometry rows
@@ -1117,13 +1112,8 @@ namespace MomentConnectionsManager.Services
             drawFont1.Dispose();
             drawFontH1.Dispose();
             drawFontHCond.Dispose();
-            drawFontGlyphs.Dispose();
-            drawFontHU.Dispose();
-            drawFontEmoji.Dispose();
-            drawFontComments.Dispose();
             drawFontPictures.Dispose();
             blackPen.Dispose();
-            whiteBrush.Dispose();
             // The Graphics object belongs to the print event. Disposing it here means nothing may
             // draw on e after this call returns.
             e.Graphics.Dispose();

@@ -26,17 +26,7 @@ namespace MomentConnectionsManager.Services
             StringFormat strFormat3 = new StringFormat();
             strFormat3.Alignment = StringAlignment.Far;
 
-            Font regFont = new Font("Microsoft Sans Serif", 8.25f);
-            Font boldFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
-            Font italBoldFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
-            Font SymbolFont = new Font("Wingdings", 12);
-            Font undBoldFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
-            Font emojiFont = new Font("Segoe UI Emoji", 16);
-            Font smallFont = new Font("Microsoft Sans Serif", 7f);
             Font graphBoldFont = new Font("Microsoft Sans Serif", 10f, FontStyle.Bold | FontStyle.Underline);
-
-            Pen blackPen = new Pen(Color.Black);
-            SolidBrush whiteBrush = new SolidBrush(Color.White);
 
             // The four drawings appear only when loads are not pre-combined ("n"). Otherwise only
             // the footer is printed.
@@ -85,16 +75,7 @@ namespace MomentConnectionsManager.Services
             e.HasMorePages = false;
             strFormat.Dispose();
             strFormat3.Dispose();
-            regFont.Dispose();
-            boldFont.Dispose();
-            italBoldFont.Dispose();
-            SymbolFont.Dispose();
-            undBoldFont.Dispose();
-            emojiFont.Dispose();
-            smallFont.Dispose();
             graphBoldFont.Dispose();
-            blackPen.Dispose();
-            whiteBrush.Dispose();
             e.Graphics.Dispose();
         }
         

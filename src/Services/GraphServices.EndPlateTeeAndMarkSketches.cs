@@ -21,17 +21,11 @@ namespace MomentConnectionsManager.Services
             Graphics g = Graphics.FromImage(img);
             g.Clear(Color.White);
             var PN = new Pen(Color.Black, 1);
-            var PN2 = new Pen(Color.Black, 2);
-            var PN3 = new Pen(Color.Red, 2);
-            var PN4 = new Pen(Color.Blue, 3);
             var BF = new Font("Microsoft Sans Serif", 8);
             var BS = new SolidBrush(Color.Yellow);
             var BS2 = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            var BS3 = new SolidBrush(Color.SpringGreen);
-            var BS4 = new SolidBrush(Color.DarkTurquoise);
             var BS5 = new SolidBrush(Color.Turquoise);
             var BS6 = new SolidBrush(Color.Red);
-            var BS7 = new SolidBrush(Color.WhiteSmoke);
 
             var c01 = 100;
             var r0 = 60;
@@ -202,17 +196,11 @@ namespace MomentConnectionsManager.Services
 
             g.Dispose();
             PN.Dispose();
-            PN2.Dispose();
-            PN3.Dispose();
-            PN4.Dispose();
             BF.Dispose();
             BS.Dispose();
             BS2.Dispose();
             BS6.Dispose();
-            BS3.Dispose();
-            BS4.Dispose();
             BS5.Dispose();
-            BS7.Dispose();
             grp.Dispose();
             return img;
 
@@ -226,17 +214,11 @@ namespace MomentConnectionsManager.Services
             Graphics g = Graphics.FromImage(img);
             g.Clear(Color.WhiteSmoke);
             var PN = new Pen(Color.Black, 1);
-            var PN2 = new Pen(Color.Black, 2);
             var PN3 = new Pen(Color.Red, 2);
-            var PN4 = new Pen(Color.Blue, 3);
             var BF = new Font("Microsoft Sans Serif", 8);
             var BS = new SolidBrush(Color.Yellow);
             var BS2 = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            var BS3 = new SolidBrush(Color.SpringGreen);
-            var BS4 = new SolidBrush(Color.DarkTurquoise);
             var BS5 = new SolidBrush(Color.Turquoise);
-            var BS6 = new SolidBrush(Color.Red);
-            var BS7 = new SolidBrush(Color.WhiteSmoke);
 
             var c01 = 100;
             var r0 = 40;
@@ -248,8 +230,6 @@ namespace MomentConnectionsManager.Services
             // The 32 wide outline matches the shift used for the right half, so its right edge
             // marks where the two halves meet.
             System.Drawing.Rectangle endplate2 = new System.Drawing.Rectangle(c01 - 39, endplate.Top, 32, Convert.ToInt16(65*s));
-            var bolderhole = new Rectangle(endplate.Left+10, endplate.Top+ 10, Convert.ToInt16(6*s), Convert.ToInt16(6*s));
-            var bolderhole2 = new Rectangle(c01 - 9, endplate.Top + 12, 14, 4);
             //flange
             GraphicsPath grp = new GraphicsPath(new System.Drawing.Point[]
             {
@@ -353,17 +333,11 @@ namespace MomentConnectionsManager.Services
 
             g.Dispose();
             PN.Dispose();
-            PN2.Dispose();
             PN3.Dispose();
-            PN4.Dispose();
             BF.Dispose();
             BS.Dispose();
             BS2.Dispose();
-            BS6.Dispose();
-            BS3.Dispose();
-            BS4.Dispose();
             BS5.Dispose();
-            BS7.Dispose();
             grp.Dispose();
             return img;
 
@@ -378,15 +352,9 @@ namespace MomentConnectionsManager.Services
             Graphics g = Graphics.FromImage(img);
             g.Clear(Color.WhiteSmoke);
             var PN = new Pen(Color.Black, 1);
-            var PN2 = new Pen(Color.Black, 2);
-            var PN3 = new Pen(Color.Black, 3);
-            var PN4 = new Pen(Color.Blue, 3);
-            var BF = new Font("Microsoft Sans Serif", 8);
             var BS = new SolidBrush(Color.Yellow);
             var BS2 = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            var BS3 = new SolidBrush(Color.SpringGreen);
             var BS4 = new SolidBrush(Color.DarkTurquoise);
-            var BS5 = new SolidBrush(Color.Turquoise);
             var BS6 = new SolidBrush(Color.Red);
             var BS7 = new SolidBrush(Color.WhiteSmoke);
 
@@ -398,15 +366,11 @@ namespace MomentConnectionsManager.Services
             var colFlange = new System.Drawing.Rectangle(Convert.ToInt16(web.Right + 9 * s), r0, Convert.ToInt16(200 * s), Convert.ToInt16(5 * s));
             var flangeR = new System.Drawing.Rectangle(0, 0, Convert.ToInt16(4 * s), Convert.ToInt16(16 * s));
             var mR = new Rectangle(0, 0, Convert.ToInt16(4 * s), Convert.ToInt16(18 * s));
-            var L1 = new Rectangle(0, 0, Convert.ToInt16(4 * s), Convert.ToInt16(20 * s));
             // These two WhiteSmoke strips are filled without outline at the left edge and at x =
             // 88 to cover parts that would otherwise show past the sketch borders.
             var flangeL = new System.Drawing.Rectangle(0, 0, 7, 70);
 
             var web2L = new System.Drawing.Rectangle(0, 0, 12, 70);
-            var boltPlate = new System.Drawing.Rectangle(web.Right, colFlange.Bottom, Convert.ToInt16(30 * s), Convert.ToInt16(6 * s));
-            GraphicsPath boltPlatel = new GraphicsPath(new System.Drawing.Point[] { new Point(web.Right, colFlange.Bottom), new Point(web.Right + Convert.ToInt16(30 * s), colFlange.Bottom), new Point(web.Right + Convert.ToInt16(30 * s), colFlange.Bottom + Convert.ToInt16(6 * s)), new Point(web.Right + Convert.ToInt16(6 * s), (colFlange.Bottom + Convert.ToInt16(6 * s))), new Point(web.Right + Convert.ToInt16(6 * s), colFlange.Bottom + Convert.ToInt16(30 * s)), new Point(web.Right, colFlange.Bottom + Convert.ToInt16(30 * s)), new Point(web.Right, colFlange.Bottom) }, new byte[] { 0, 1, 1, 1, 1, 1, 1 });
-            GraphicsPath boltPlatel2 = new GraphicsPath(new System.Drawing.Point[] { new Point(web.Right, colFlange.Top), new Point(web.Right + Convert.ToInt16(30 * s), colFlange.Top), new Point(web.Right + Convert.ToInt16(30 * s), colFlange.Top - Convert.ToInt16(6 * s)), new Point(web.Right + Convert.ToInt16(6 * s), (colFlange.Top - Convert.ToInt16(6 * s))), new Point(web.Right + Convert.ToInt16(6 * s), colFlange.Top - Convert.ToInt16(30 * s)), new Point(web.Right, colFlange.Top - Convert.ToInt16(30 * s)), new Point(web.Right, colFlange.Top) }, new byte[] { 0, 1, 1, 1, 1, 1, 1 });
             GraphicsPath boltPlatel3 = new GraphicsPath(new System.Drawing.Point[] { new Point(web.Right + Convert.ToInt16(6 * s), colFlange.Bottom), new Point(web.Right + Convert.ToInt16(36 * s), colFlange.Bottom), new Point(web.Right + Convert.ToInt16(36 * s), colFlange.Bottom + Convert.ToInt16(6 * s)), new Point(web.Right + Convert.ToInt16(6 * s), (colFlange.Bottom + Convert.ToInt16(6 * s))), new Point(web.Right + Convert.ToInt16(6 * s), colFlange.Bottom + Convert.ToInt16(30 * s)), new Point(web.Right, colFlange.Bottom + Convert.ToInt16(30 * s)), new Point(web.Right, colFlange.Bottom - Convert.ToInt16(24 * s)), new Point(web.Right + Convert.ToInt16(6 * s), colFlange.Bottom - Convert.ToInt16(24 * s)), new Point(web.Right + Convert.ToInt16(6 * s), colFlange.Bottom) }, new byte[] { 0, 1, 1, 1, 1, 1, 1, 1, 1 });
             // This outline is a plate 5 wide that reaches 28 above and below the flange mid
             // height, with a thin arm 70 long extending left at mid height.
@@ -456,19 +420,11 @@ namespace MomentConnectionsManager.Services
             g.ResetTransform();
             g.Dispose();
             PN.Dispose();
-            PN2.Dispose();
-            PN3.Dispose();
-            PN4.Dispose();
-            BF.Dispose();
             BS.Dispose();
             BS2.Dispose();
             BS6.Dispose();
-            BS3.Dispose();
             BS4.Dispose();
-            BS5.Dispose();
             BS7.Dispose();
-            boltPlatel.Dispose();
-            boltPlatel2.Dispose();
             boltPlatel3.Dispose();
             boltPlater.Dispose();
             return img;

@@ -30,15 +30,12 @@ namespace MomentConnectionsManager.Services
             gr.Clear(Color.White);
 
             Pen p = new Pen(Color.Black, 1);
-            Pen pbold = new Pen(Color.Black, 2);
             Pen pboldred = new Pen(Color.Red, 2);
-            Pen pWeldLine = new Pen(Color.Blue, 3);
             StringFormat drawFormatright = new StringFormat();
             drawFormatright.Alignment = StringAlignment.Far;
             StringFormat drawFormatcenter = new StringFormat();
             drawFormatcenter.Alignment = StringAlignment.Center;
-            // The point size is divided by the DPI. At 96 DPI this gives 792 / 96 = 8.25 pt.
-            Font drawFont = new Font("Microsoft Sans Serif", (float)(792.0 / currentDPI));
+            // The point size is divided by the DPI. At 96 DPI this gives 672 / 96 = 7 pt.
             Font drawFontSmall = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
             SolidBrush drawBrushConnector = new SolidBrush(Color.Yellow);
             SolidBrush drawBrushSeat = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
@@ -545,7 +542,7 @@ namespace MomentConnectionsManager.Services
 
             // Disposing the Graphics finishes drawing into bm. The bitmap itself is returned and
             // stays alive.
-            gr.Dispose(); p.Dispose(); pbold.Dispose(); pboldred.Dispose(); pWeldLine.Dispose(); drawFont.Dispose(); drawBrushConnector.Dispose(); drawBrushSeat.Dispose(); drawBrushBolt.Dispose();
+            gr.Dispose(); p.Dispose(); pboldred.Dispose(); drawBrushConnector.Dispose(); drawBrushSeat.Dispose(); drawBrushBolt.Dispose();
             drawFormatright.Dispose(); drawFormatcenter.Dispose(); drawFontSmall.Dispose(); drawBrushWeb.Dispose(); drawBrushColumn.Dispose(); path1.Dispose();
 
             return bm;

@@ -53,9 +53,6 @@ namespace MomentConnectionsManager.Services
             Graphics wGraph = Graphics.FromImage(Graph);
             wGraph.Clear(Color.White);
             Pen myPen = new Pen(Color.Black, 1);
-            Pen myPen2 = new Pen(Color.Black, 2);
-            Pen redPen = new Pen(Color.Red, 2);
-            Pen bluePen = new Pen(Color.Blue, 3);
             StringFormat s1 = new StringFormat();
             s1.Alignment = StringAlignment.Far;
             // Font sizes are divided by the screen DPI so the text keeps a similar pixel height on
@@ -404,9 +401,6 @@ namespace MomentConnectionsManager.Services
             // disposed because it is the return value.
             wGraph.Dispose();
             myPen.Dispose();
-            myPen2.Dispose();
-            redPen.Dispose();
-            bluePen.Dispose();
             a10Font.Dispose();
             yellowBrush.Dispose();
             coolBrush.Dispose();

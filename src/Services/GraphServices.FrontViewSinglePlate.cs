@@ -46,25 +46,20 @@ namespace MomentConnectionsManager.Services
             // GraphPen's DashStyle is switched to Dash for the centre lines further down and set
             // back to Solid afterwards. Every line drawn later assumes it is solid again.
             Pen GraphPen = new Pen(Color.Black, 1);       //Pen used to generate gen graphs. Don't ever change this.
-            Pen BoldPen = new Pen(Color.Black, 2);
             Pen RedPen = new Pen(Color.Red, 2);
-            Pen BluePen = new Pen(Color.Blue, 3);
             StringFormat RightString = new StringFormat();      //String projection to the right to dynamically puts text to the right of a string
             RightString.Alignment = StringAlignment.Far;
             StringFormat CenterString = new StringFormat();      //String projection to the center to dynamically center text on a point
             CenterString.Alignment = StringAlignment.Center;
 
             //Fonts to use and brushes to use 
-            Font BoldFont = new Font("Microsoft Sans Serif", (float)(88.0 * 9 / currentDPI));
             Font TinyFont = new Font("Microsoft Sans Serif", (float)(96d * 7 / currentDPI));
 
             SolidBrush YellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush MediumSpringGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush SpringGreenBrush = new SolidBrush(Color.SpringGreen);
             SolidBrush DarkTurqBrush = new SolidBrush(Color.DarkTurquoise);
             SolidBrush TurquoiseBrush = new SolidBrush(Color.Turquoise);
             SolidBrush RedBrush = new SolidBrush(Color.Red);
-            SolidBrush WhiteSmokeBrush = new SolidBrush(Color.WhiteSmoke);
             SolidBrush BlackBrush = new SolidBrush(Color.Black);
 
             ////////////////////////////////////////
@@ -574,20 +569,15 @@ namespace MomentConnectionsManager.Services
             // the caller receives it.
             g1.Dispose();
             GraphPen.Dispose();
-            BoldPen.Dispose();
             RedPen.Dispose();
-            BluePen.Dispose();
-            BoldFont.Dispose();
             YellowBrush.Dispose();
             MediumSpringGreenBrush.Dispose();
             RedBrush.Dispose();
             RightString.Dispose();
             CenterString.Dispose();
             TinyFont.Dispose();
-            SpringGreenBrush.Dispose();
             DarkTurqBrush.Dispose();
             TurquoiseBrush.Dispose();
-            WhiteSmokeBrush.Dispose();
             BlackBrush.Dispose();
             BeamPath.Dispose();
             AzPath.Dispose();

@@ -45,9 +45,7 @@ namespace MomentConnectionsManager.Services
 
             // The pens and brushes
             var _bPen = new Pen(Color.Black, 1);
-            var _bPenResult = new Pen(Color.Black, 2);
             var _bPenFail = new Pen(Color.Red, 2);
-            var _bPenHighLight = new Pen(Color.Blue, 3);
            
             // The string formats
             var  _strRight= new StringFormat {Alignment = StringAlignment.Far};
@@ -60,11 +58,9 @@ namespace MomentConnectionsManager.Services
             // The brushes
             var _bYellow = new SolidBrush(Color.Yellow);
             var _bWeld = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            var _bDefault = new SolidBrush(Color.SpringGreen);
             var _bOrange = new SolidBrush(Color.DarkTurquoise);
             var _bBlue = new SolidBrush(Color.Turquoise);
             var _bRed = new SolidBrush(Color.Red);
-            var _bWhite = new SolidBrush(Color.WhiteSmoke);
 
             // The drawing coordinates
             var _px = 120; // column at x
@@ -534,9 +530,7 @@ namespace MomentConnectionsManager.Services
             _gtemp.Dispose();
 
             _bPen.Dispose();
-            _bPenResult.Dispose();
             _bPenFail.Dispose();
-            _bPenHighLight.Dispose();
 
             _font.Dispose();
             _bYellow.Dispose();
@@ -545,10 +539,8 @@ namespace MomentConnectionsManager.Services
             _strRight.Dispose();
             _strCenter.Dispose();
             _font9.Dispose();
-            _bDefault.Dispose();
             _bOrange.Dispose();
             _bBlue.Dispose();
-            _bWhite.Dispose();
             _gpw.Dispose();
 
             return _tempImage;

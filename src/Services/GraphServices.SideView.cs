@@ -46,13 +46,9 @@ namespace MomentConnectionsManager.Services
             _Graphic.Clear(Color.White);
 
             Pen _Pen1 = new Pen(Color.Black, 1);
-            Pen _Pen2 = new Pen(Color.Black, 2);
             Pen _Pen4 = new Pen(Color.Red, 2);
-            Pen _Pen3 = new Pen(Color.Blue, 3);
             // Point size shrinks as DPI grows, so text keeps about the same pixel height. At 96
-            // DPI this is 66 * 12 / 96 = 8.25 pt.
-            Font _Font = new Font("Microsoft Sans Serif", (float)(66d * 12d / currentDPI));
-            // At 96 DPI this gives 7 pt, and at 120 DPI 5.6 pt.
+            // DPI this gives 7 pt, and at 120 DPI 5.6 pt.
             Font _Font2 = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
             StringFormat _StringFormat = new StringFormat();
             _StringFormat.Alignment = StringAlignment.Center;
@@ -954,10 +950,7 @@ namespace MomentConnectionsManager.Services
             // flushed and the device context released.
             _Graphic.Dispose();
             _Pen1.Dispose();
-            _Pen2.Dispose();
             _Pen4.Dispose();
-            _Pen3.Dispose();
-            _Font.Dispose();
             _Yellow.Dispose();
             _Zebra.Dispose();
             _Red.Dispose();

@@ -49,9 +49,6 @@ namespace MomentConnectionsManager.Services
             // Set Pens
             gr.Clear(Color.White);
             Pen p = new Pen(Color.Black, 1);
-            Pen p2 = new Pen(Color.Black, 2);
-            Pen p3 = new Pen(Color.Red, 2);
-            Pen p4 = new Pen(Color.Blue, 3);
             // The point size is divided by DPI, so text gets smaller on higher-DPI screens. For
             // example, 792 / 96 gives 8.25 pt and 792 / 144 gives 5.5 pt. The small font gives 7
             // pt at 96 DPI.
@@ -311,9 +308,6 @@ namespace MomentConnectionsManager.Services
             //Clean up Resources
             gr.Dispose();
             p.Dispose();
-            p2.Dispose();
-            p3.Dispose();
-            p4.Dispose();
             f.Dispose();
             blueBrush.Dispose();
             elasBeigeBrush.Dispose();

@@ -37,13 +37,6 @@ namespace MomentConnectionsManager.Services
             Graphics graph = Graphics.FromImage(image);
             graph.Clear(Color.WhiteSmoke);
             Pen blackThin = new Pen(Color.Black, 1);
-            Pen brush = new Pen(Color.Black, 2);
-            Pen red = new Pen(Color.Red, 2);
-            Pen blue = new Pen(Color.Blue, 3);
-            // Keeps text the same physical size across DPI settings. At 96 DPI this gives 792 / 96
-            // = 8.25 points.
-            Font fontSmall = new Font("Microsoft Sans Serif", (float)(792d / currentDPI));
-            Font fontBig = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
             StringFormat layout = new StringFormat();
             layout.Alignment = StringAlignment.Center;
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
@@ -75,7 +68,6 @@ namespace MomentConnectionsManager.Services
             // between the flanges.
             Rectangle newMemberSeat = new Rectangle(newMemberWeld.Left, newMemberWeld.Top + Convert.ToInt16(_momentConnectionsModel.Properties.Tf * scaleFactor + 1), newMemberWeld.Width, Convert.ToInt16((_momentConnectionsModel.Properties.Depth - 2 * _momentConnectionsModel.Properties.Tf) * scaleFactor) - 1);
             Rectangle newMemberFlange = new Rectangle(prevMemberCentralLine, newMemberWeld.Top - 3, Convert.ToInt16(_momentConnectionsModel.Geometry.FlangePlateLengthWelded * scaleFactor), 3);
-            Rectangle newMemberWebV = new Rectangle(prevMemberWeb.Right + 9, newMemberFlange.Top - 1, 2, 7);
             Rectangle newMemberWebVPL = new Rectangle(prevMemberCentralLine, newMemberWeld.Top - 7, 3, newMemberWeld.Height + 14);
             Rectangle newMemberWebH = new Rectangle(prevMemberWeb.Right - 1, newMemberWebVPL.Top + 3, 8, 2);
             Rectangle connector = new Rectangle(prevMemberCentralLine, prevMemberFlagePos - Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorLength / 2 * scaleFactor), Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorWidth * scaleFactor), Convert.ToInt16(_momentConnectionsModel.Calculations.ConnectorLength * scaleFactor));
@@ -171,14 +163,9 @@ namespace MomentConnectionsManager.Services
             graph.ResetTransform();
             graph.Dispose();
             blackThin.Dispose();
-            brush.Dispose();
-            red.Dispose();
-            blue.Dispose();
-            fontSmall.Dispose();
             yellowBrush.Dispose();
             pad.Dispose();
             red_bmp.Dispose();
-            fontBig.Dispose();
             layout.Dispose();
             newMaterialBrushSPR.Dispose();
             maroon.Dispose();

@@ -37,7 +37,6 @@ namespace MomentConnectionsManager.Services
 
             g.Clear(Color.White);
             Pen p1 = new Pen(Color.Black, 1);
-            Pen p2 = new Pen(Color.Black, 2);
             Pen p2r = new Pen(Color.Red, 2);
             Pen p3r = new Pen(Color.Red, 3);
 
@@ -613,7 +612,6 @@ namespace MomentConnectionsManager.Services
             bolt.Dispose();
             white.Dispose();
             p1.Dispose();
-            p2.Dispose();
             p2r.Dispose();
             p3r.Dispose();
             // The Graphics object must be disposed before the bitmap is used elsewhere, so that

@@ -47,9 +47,6 @@ namespace MomentConnectionsManager.Services
 			Graphics g = Graphics.FromImage(image);
             g.Clear(Color.White);
             Pen p6 = new Pen(Color.Black, 1);
-            Pen p7 = new Pen(Color.Black, 2);
-            Pen p8 = new Pen(Color.Red, 2);
-            Pen p9 = new Pen(Color.Red, 3);
             StringFormat drawFormatCenter = new StringFormat();
             drawFormatCenter.Alignment = StringAlignment.Center;
             // Font size is inversely scaled by DPI, so text keeps a similar pixel size on high-DPI
@@ -61,9 +58,7 @@ namespace MomentConnectionsManager.Services
             SolidBrush bsb = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush gsb = new SolidBrush(Color.SpringGreen);
             SolidBrush asb = new SolidBrush(Color.DarkTurquoise);
-            var csb = new SolidBrush(Color.Turquoise);
             SolidBrush rsb = new SolidBrush(Color.Red);
-            var csb2 = new SolidBrush(Color.WhiteSmoke);
 			// The origin is the face of the support where the beam starts. The support is drawn to
 			// its left and the beam to its right, centred on yO.
 			int xO = 60;
@@ -135,9 +130,6 @@ namespace MomentConnectionsManager.Services
 			}
 			g.Dispose();
 			p6.Dispose();
-			p7.Dispose();
-			p8.Dispose();
-			p9.Dispose();
 			drawFont.Dispose();
 			ysb.Dispose();
 			bsb.Dispose();
@@ -146,8 +138,6 @@ namespace MomentConnectionsManager.Services
 			drawFont1.Dispose();
 			gsb.Dispose();
 			asb.Dispose();
-			csb.Dispose();
-			csb2.Dispose();
 			return image;
         }
 
@@ -161,22 +151,11 @@ namespace MomentConnectionsManager.Services
 			var image = new Bitmap(270, 180, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 			Graphics g = Graphics.FromImage(image);
 			g.Clear(Color.White);
-			Pen p6 = new(Color.Black, 1);
-			Pen p7 = new(Color.Black, 2);
-			Pen p8 = new(Color.Black, 3);
-			Pen p9 = new Pen(Color.Blue, 3);
 			StringFormat drawFormatCenter = new();
 			drawFormatCenter.Alignment = StringAlignment.Center;
 			Font drawFont = new("Microsoft Sans Serif", (float)(792d / currentDPI));
 			Font drawFontBold = new("Microsoft Sans Serif", (float)(792d / currentDPI), FontStyle.Bold);
 			Font drawFont11 = new("Wingdings", 1152f / currentDPI);
-			SolidBrush ysb = new(Color.Yellow);
-			SolidBrush bsb = new(Color.FromArgb(255, 0, 231, 127));
-			var csb = new SolidBrush(Color.SpringGreen);
-			var csb1 = new SolidBrush(Color.DarkTurquoise);
-			var csb2 = new SolidBrush(Color.Turquoise);
-			SolidBrush rsb = new(Color.Red);
-			var csb3 = new SolidBrush(Color.WhiteSmoke);
 
 			g.DrawString("DESIGN SUMMARY", drawFontBold, Brushes.Black, 140, 25, drawFormatCenter);
 			g.DrawLine(Pens.Black, new Point(20, 40), new Point(260, 40));
@@ -227,21 +206,10 @@ namespace MomentConnectionsManager.Services
 				g.DrawString("X", drawFont, Brushes.Red, 252, 90);
 			}
 			g.Dispose();
-			p6.Dispose();
-			p7.Dispose();
-			p8.Dispose();
-			p9.Dispose();
 			drawFont.Dispose();
-			ysb.Dispose();
-			bsb.Dispose();
-			rsb.Dispose();
 			drawFormatCenter.Dispose();
 			drawFontBold.Dispose();
 			drawFont11.Dispose();
-			csb.Dispose();
-			csb1.Dispose();
-			csb2.Dispose();
-			csb3.Dispose();
 
 			return image;
 		}

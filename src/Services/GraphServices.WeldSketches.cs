@@ -31,19 +31,14 @@ namespace MomentConnectionsManager.Services
             _graphics.Clear(Color.WhiteSmoke);
 
             Pen penBlack1 = new Pen(Color.Black, 1);
-            Pen penBlack2 = new Pen(Color.Black, 2);
             Pen penRed = new Pen(Color.Red, 2);
-            Pen penBlue = new Pen(Color.Blue, 3);
 
             Font arialFont = new Font("Microsoft Sans Serif", 8);
 
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush springGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush turquoiseDarkBrush = new SolidBrush(Color.SpringGreen);
-            SolidBrush turquoiseDarkerBrush = new SolidBrush(Color.DarkTurquoise);
             SolidBrush turquoiseBrush = new SolidBrush(Color.Turquoise);
             SolidBrush redBrush = new SolidBrush(Color.Red);
-            SolidBrush skyBlueBrush = new SolidBrush(Color.WhiteSmoke);
 
             int _Neg_Xpoint_BeamCenterLine = 100;
             int _Neg_Ypoint = 40;
@@ -59,8 +54,6 @@ namespace MomentConnectionsManager.Services
             // This shares the top weld's left edge and height but is 5 pixels narrower (32). Only
             // its outline is drawn, giving a second edge inside the yellow weld.
             Rectangle WeldBottomWeb = new Rectangle(_Neg_Xpoint_BeamCenterLine - 39, WeldTopWeb.Top, Convert.ToInt32(32), Convert.ToInt16(65 * scalingFactor));
-            Rectangle ColumnFlange = new Rectangle(WeldTopWeb.Left + 10, WeldTopWeb.Top + 10, Convert.ToInt16(6 * scalingFactor), Convert.ToInt16(6 * scalingFactor));
-            Rectangle FlangePlateSymbolVerificationPLUG = new Rectangle(_Neg_Xpoint_BeamCenterLine - 9, WeldTopWeb.Top + 12, 17, 4);
             // At 1.3 this gives x = 72, y = 40 - 9 = 31, width 56, height 9. The plate therefore
             // sits directly on top of CapPlate.
             Rectangle FlangePlateTop = new Rectangle((_Neg_Xpoint_BeamCenterLine - CapPlate.Width / 2), CapPlate.Top - Convert.ToInt16(7 * scalingFactor), CapPlate.Width, Convert.ToInt16(7 * scalingFactor));
@@ -218,17 +211,12 @@ namespace MomentConnectionsManager.Services
 
             // Free the memory used by the pen
             penBlack1.Dispose();
-            penBlack2.Dispose();
             penRed.Dispose();
-            penBlue.Dispose();
             arialFont.Dispose();
             yellowBrush.Dispose();
             springGreenBrush.Dispose();
             redBrush.Dispose();
-            turquoiseDarkBrush.Dispose();
-            turquoiseDarkerBrush.Dispose();
             turquoiseBrush.Dispose();
-            skyBlueBrush.Dispose();
             CapPlateWelded.Dispose();
 
             return _image;
@@ -250,19 +238,14 @@ namespace MomentConnectionsManager.Services
             _graphics.Clear(Color.WhiteSmoke);
 
             Pen penBlack1 = new Pen(Color.Black, 1);
-            Pen penBlack2 = new Pen(Color.Black, 2);
             Pen penRed = new Pen(Color.Red, 2);
-            Pen penBlue = new Pen(Color.Blue, 3);
 
             Font arialFont = new Font("Microsoft Sans Serif", 8);
 
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush springGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush turquoiseDarkBrush = new SolidBrush(Color.SpringGreen);
-            SolidBrush turquoiseDarkerBrush = new SolidBrush(Color.DarkTurquoise);
             SolidBrush turquoiseBrush = new SolidBrush(Color.Turquoise);
             SolidBrush redBrush = new SolidBrush(Color.Red);
-            SolidBrush skyBlueBrush = new SolidBrush(Color.WhiteSmoke);
 
             int _Neg_Xpoint_BeamCenterLine = 100;
             int _Neg_Ypoint = 40;
@@ -274,8 +257,6 @@ namespace MomentConnectionsManager.Services
             // x 91..96, y 53..137. Because the web runs from x 98 to x 102, this weld sits just
             // left of the web.
             Rectangle WeldWeb = new Rectangle(_Neg_Xpoint_BeamCenterLine - 9, _Neg_Ypoint + 13, Convert.ToInt32(5), Convert.ToInt16(65 * scalingFactor));
-            Rectangle ColumnFlange = new Rectangle(WeldWeb.Left + 10, WeldWeb.Top + 10, Convert.ToInt16(6 * scalingFactor), Convert.ToInt16(6 * scalingFactor));
-            Rectangle FlangePlateSymbolVerificationPLUG = new Rectangle(_Neg_Xpoint_BeamCenterLine - 11, WeldWeb.Top + 12, 15, 4);
             Rectangle FlangePlateTop = new Rectangle((_Neg_Xpoint_BeamCenterLine - CapPlate.Width / 2), CapPlate.Top - Convert.ToInt16(7 * scalingFactor), CapPlate.Width, Convert.ToInt16(7 * scalingFactor));
             Rectangle FlangePlateBottom = new Rectangle((_Neg_Xpoint_BeamCenterLine - CapPlate.Width / 2), CapPlate.Bottom, CapPlate.Width, Convert.ToInt16(7 * scalingFactor));
             // With the narrower plate, this gives x = 124 - 3 = 121. The later shifts of -13 and
@@ -363,17 +344,12 @@ namespace MomentConnectionsManager.Services
 
             // Free the memory used by the pen
             penBlack1.Dispose();
-            penBlack2.Dispose();
             penRed.Dispose();
-            penBlue.Dispose();
             arialFont.Dispose();
             yellowBrush.Dispose();
             springGreenBrush.Dispose();
             redBrush.Dispose();
-            turquoiseDarkBrush.Dispose();
-            turquoiseDarkerBrush.Dispose();
             turquoiseBrush.Dispose();
-            skyBlueBrush.Dispose();
             BeamEndPlate.Dispose();
 
             return _image;

@@ -33,9 +33,7 @@ namespace MomentConnectionsManager.Services
             g.Clear(Color.WhiteSmoke);
 
             Pen p = new Pen(Color.Black, 1);
-            Pen pen3 = new Pen(Color.Black, 2);
             Pen red = new Pen(Color.Red, 2);
-            Pen blue = new Pen(Color.Blue, 3);
 
             Font f1 = new Font("Microsoft Sans Serif", 8);
 
@@ -49,7 +47,6 @@ namespace MomentConnectionsManager.Services
             SolidBrush angle_BeamBrush = new SolidBrush(Color.DarkTurquoise);
             SolidBrush angle_SupportBrush = new SolidBrush(Color.Turquoise);
             SolidBrush redBrush = new SolidBrush(Color.Red);
-            SolidBrush gObjColorBrush = new SolidBrush(Color.WhiteSmoke);
 
             //define Co-ordinates
             int x = 60; int y = 40;
@@ -73,8 +70,6 @@ namespace MomentConnectionsManager.Services
             // 28 px apart, through transforms.
             Rectangle r11 = new Rectangle(r8.Left - 11, r8.Top + 12, Convert.ToInt16(14 * widen), Convert.ToInt16(3 * widen));
 
-            Rectangle flange = new Rectangle(r6.Left, r6.Top, Convert.ToInt16(35 * widen), Convert.ToInt16(8 * widen));
-
             // The top plate sits directly above the beam: its top is r6.Top minus 9 px (7 * 1.3),
             // so its bottom edge touches r6.Top. It starts at the support face r4.Right.
             Rectangle topplate = new Rectangle(r4.Right, r6.Top - Convert.ToInt16(7 * widen) , Convert.ToInt16(100 * widen), Convert.ToInt16(7 * widen));
@@ -86,11 +81,6 @@ namespace MomentConnectionsManager.Services
             // The x position is taken from topplate on purpose; both plates share Left and Width,
             // so the top and bottom bolts line up vertically.
             Rectangle bottomplatebolt = new Rectangle(topplate.Right - Convert.ToInt16(2 * widen), bottomplate.Top - Convert.ToInt16(6 * widen) - 2, Convert.ToInt16(4 * widen), bottomplate.Height + Convert.ToInt16(6 * widen) + 4);
-
-            Rectangle t_edge = new Rectangle(r6.Left, r6.Top, 5, 5);
-            Rectangle b_edge = new Rectangle(r6.Left, r6.Bottom - 5, 5, 5);
-
-
 
             //draw Diamond gusset also draw dimond
             GraphicsPath bdgp = new GraphicsPath(new Point[] {
@@ -118,18 +108,6 @@ namespace MomentConnectionsManager.Services
                         (byte)PathPointType.Line,
                         (byte)PathPointType.Line
                         }
-                );
-            // An open chevron with its tip at the origin. It is used only as an arrowhead after a
-            // translate moves the origin to the tip position.
-            GraphicsPath bolt = new GraphicsPath(new Point[] {
-
-                new Point(8,-8),
-                new Point(0,0),
-                new Point(8,8)},
-                new byte[] {(byte)PathPointType.Start,
-                            (byte)PathPointType.Line,
-                            (byte)PathPointType.Line
-                }
                 );
 
             //draw objects on the screen
@@ -265,9 +243,7 @@ namespace MomentConnectionsManager.Services
             //dispose
             g.Dispose();
             p.Dispose();
-            pen3.Dispose();
             red.Dispose();
-            blue.Dispose();
             f1.Dispose();
 
             yellowBrush.Dispose();
@@ -277,10 +253,8 @@ namespace MomentConnectionsManager.Services
             column_beamBrush.Dispose();
             angle_BeamBrush.Dispose();
             angle_SupportBrush.Dispose();
-            gObjColorBrush.Dispose();
             bdgp.Dispose();
             tdgp.Dispose();
-            bolt.Dispose();
 
             return bmp;
         }
@@ -301,8 +275,6 @@ namespace MomentConnectionsManager.Services
 
             Pen p = new Pen(Color.Black, 1);
             Pen pen3 = new Pen(Color.Black, 2);
-            Pen red = new Pen(Color.Red, 2);
-            Pen blue = new Pen(Color.Blue, 3);
 
             Font f1 = new Font("Microsoft Sans Serif", 8);
 
@@ -311,13 +283,11 @@ namespace MomentConnectionsManager.Services
 
             //define colors
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
-            SolidBrush lyellowBrush = new SolidBrush(Color.LightYellow);
             SolidBrush FinPlate = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush column_beamBrush = new SolidBrush(Color.SpringGreen);
             SolidBrush angle_BeamBrush = new SolidBrush(Color.DarkTurquoise);
             SolidBrush angle_SupportBrush = new SolidBrush(Color.Turquoise);
             SolidBrush redBrush = new SolidBrush(Color.Red);
-            SolidBrush gObjColorBrush = new SolidBrush(Color.WhiteSmoke);
 
             //define Co-ordinates
             int x = 70; int y = 55;
@@ -334,38 +304,9 @@ namespace MomentConnectionsManager.Services
             Rectangle endplate = new Rectangle(r4.Right , r6.Top -Convert.ToInt16(38 * widen), Convert.ToInt16(7 * widen), r6.Height + Convert.ToInt16(76 * widen));
             Rectangle endplatebolt = new Rectangle(r5.Right-3, endplate.Top + 8, Convert.ToInt16(18 * widen), Convert.ToInt16(3 * widen));
 
-            // 0.577 is taken as the tangent of 30 degrees, so the width is about 1.73 times the
-            // plate extension below the beam.
-            Rectangle endplateK = new Rectangle(endplate.Right, r6.Bottom, Convert.ToInt16((endplate.Bottom - r6.Bottom) / 0.577), endplate.Bottom - r6.Bottom);
-            Rectangle t_edge = new Rectangle(r6.Left, r6.Top, 5, 5);
-            Rectangle b_edge = new Rectangle(r6.Left, r6.Bottom - 5, 5, 5);
-
-            //draw Diamond gusset also draw dimond
-            GraphicsPath tdgp = new GraphicsPath(new Point[] {
-                new Point(r4.Right,endplate.Top),
-                new Point(r4.Right, endplate.Top - 7),
-                new Point(r4.Right + 7, endplate.Top),
-                new Point(r4.Right, endplate.Top)
-            },
-                new byte[] { (byte)PathPointType.Start,
-                        (byte)PathPointType.Line,
-                        (byte)PathPointType.Line,
-                        (byte)PathPointType.Line
-                        }
-                );
-            GraphicsPath bdgp = new GraphicsPath(new Point[] {
-                new Point(r4.Right,endplate.Bottom),
-                new Point(r4.Right + 7, endplate.Bottom),
-                new Point(r4.Right, endplate.Bottom + 7),
-                new Point(r4.Right, endplate.Bottom)
-            },
-                new byte[] { (byte)PathPointType.Start,
-                        (byte)PathPointType.Line,
-                        (byte)PathPointType.Line,
-                        (byte)PathPointType.Line
-                        }
-                );
-            GraphicsPath bolt = new GraphicsPath(new Point[] {
+            // An open chevron with its tip at the origin. It is used only as an arrowhead after a
+            // translate moves the origin to the tip position.
+            GraphicsPath arrowHead = new GraphicsPath(new Point[] {
 
                 new Point(8,-8),
                 new Point(0,0),
@@ -485,7 +426,7 @@ namespace MomentConnectionsManager.Services
             // The arrowhead tip sits 1 px inside the arc's bottom point so that it meets the
             // stroke.
             g.TranslateTransform(M.Left + M.Width / 2 - 1, M.Bottom - 1);
-            g.DrawPath(pen3, bolt);
+            g.DrawPath(pen3, arrowHead);
             g.ResetTransform();
             g.DrawString("M", f1, Brushes.Black, M.Right, M.Top - 5);
 
@@ -499,22 +440,16 @@ namespace MomentConnectionsManager.Services
             g.Dispose();
             p.Dispose();
             pen3.Dispose();
-            red.Dispose();
-            blue.Dispose();
             f1.Dispose();
 
             yellowBrush.Dispose();
             FinPlate.Dispose();
             redBrush.Dispose();
             sf.Dispose();
-            lyellowBrush.Dispose();
             column_beamBrush.Dispose();
             angle_BeamBrush.Dispose();
             angle_SupportBrush.Dispose();
-            gObjColorBrush.Dispose();
-            tdgp.Dispose();
-            bdgp.Dispose();
-            bolt.Dispose();
+            arrowHead.Dispose();
             bdgpK.Dispose();
             tdgpK.Dispose();
 
