@@ -58,8 +58,8 @@ namespace MomentConnectionsManager.Services
             // The brushes
             var _bYellow = new SolidBrush(Color.Yellow);
             var _bWeld = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            var _bOrange = new SolidBrush(Color.DarkTurquoise);
-            var _bBlue = new SolidBrush(Color.Turquoise);
+            var _bDarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            var _bTurquoise = new SolidBrush(Color.Turquoise);
             var _bRed = new SolidBrush(Color.Red);
 
             // The drawing coordinates
@@ -157,26 +157,26 @@ namespace MomentConnectionsManager.Services
             // the black edges stay visible.
             if (_momentConnectionsModel.Geometry.SupportType == "Column-Flange")
             {
-                _gtemp.FillRectangle(_bBlue, _rbf);
+                _gtemp.FillRectangle(_bTurquoise, _rbf);
                 _gtemp.DrawRectangle(_bPen, _rbf);
             }
             else
             {
                 if (_momentConnectionsModel.Geometry.SupportType == "Beam-Web")
                 {
-                    _gtemp.FillRectangle(_bOrange, _rbm);
+                    _gtemp.FillRectangle(_bDarkTurquoise, _rbm);
                     // _rwrz is _rbm inset by Tf_support at top and bottom, so the first colour
                     // remains only as two bands of that thickness.
-                    _gtemp.FillRectangle(_bBlue, _rwrz);
+                    _gtemp.FillRectangle(_bTurquoise, _rwrz);
                     _gtemp.DrawRectangle(_bPen, _rbm);
                     _gtemp.DrawRectangle(_bPen, _rwrz);
                 }
                 else
                 {
-                    _gtemp.FillRectangle(_bOrange, _rcf);
+                    _gtemp.FillRectangle(_bDarkTurquoise, _rcf);
                     // _rcwrz is _rcf inset by Tf_support on the left and right, leaving two side
                     // bands of the first colour.
-                    _gtemp.FillRectangle(_bBlue, _rcwrz);
+                    _gtemp.FillRectangle(_bTurquoise, _rcwrz);
                     _gtemp.DrawRectangle(_bPen, _rcf);
                     _gtemp.DrawRectangle(_bPen, _rcwrz);
                 }
@@ -539,8 +539,8 @@ namespace MomentConnectionsManager.Services
             _strRight.Dispose();
             _strCenter.Dispose();
             _font9.Dispose();
-            _bOrange.Dispose();
-            _bBlue.Dispose();
+            _bDarkTurquoise.Dispose();
+            _bTurquoise.Dispose();
             _gpw.Dispose();
 
             return _tempImage;

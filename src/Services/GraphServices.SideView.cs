@@ -53,7 +53,7 @@ namespace MomentConnectionsManager.Services
             StringFormat _StringFormat = new StringFormat();
             _StringFormat.Alignment = StringAlignment.Center;
             SolidBrush _Yellow = new SolidBrush(Color.Yellow);
-            SolidBrush _Zebra = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush _BeamFlangeFill = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush _BeamFill = new SolidBrush(Color.SpringGreen);
             SolidBrush _SupportFill = new SolidBrush(Color.DarkTurquoise);
             SolidBrush _NoFill = new SolidBrush(Color.Turquoise);
@@ -103,7 +103,7 @@ namespace MomentConnectionsManager.Services
             Rectangle _Beam = new Rectangle(_BeamLeftPos + Convert.ToInt16(_momentConnectionsModel.Calculations.BeamSetback_Use * _Scale), _BeamCLPos - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * _Scale), Convert.ToInt16(300), Convert.ToInt16(_momentConnectionsModel.Properties.Depth * _Scale));
 
             // Web strip of the beam: beam height minus one flange thickness top and bottom.
-            // Painted over the flange colour, it leaves only the flanges showing in _Zebra.
+            // Painted over _BeamFlangeFill, it leaves only the flanges showing in that colour.
             // Example: Depth 18, Tf 0.5, scale 7.33 gives a web height of round(17 * 7.33) = 125
             // px.
             Rectangle _WebBeam = new Rectangle(_Beam.Left, _Beam.Top + Convert.ToInt16(_momentConnectionsModel.Properties.Tf * _Scale), _Beam.Width, Convert.ToInt16((_momentConnectionsModel.Properties.Depth - 2 * _momentConnectionsModel.Properties.Tf) * _Scale));
@@ -253,7 +253,7 @@ namespace MomentConnectionsManager.Services
 
             // The beam rectangle runs 300 px to the right, past the 240 px bitmap, so it is always
             // cut off at the right edge.
-            _Graphic.FillRectangle(_Zebra, _Beam);
+            _Graphic.FillRectangle(_BeamFlangeFill, _Beam);
             _Graphic.FillRectangle(_BeamFill, _WebBeam);
             // Outline after fill, so the 1 px border is not painted over by the web fill.
             _Graphic.DrawRectangle(_Pen1, _Beam);
@@ -952,7 +952,7 @@ namespace MomentConnectionsManager.Services
             _Pen1.Dispose();
             _Pen4.Dispose();
             _Yellow.Dispose();
-            _Zebra.Dispose();
+            _BeamFlangeFill.Dispose();
             _Red.Dispose();
             _Font2.Dispose();
             _StringFormat.Dispose();

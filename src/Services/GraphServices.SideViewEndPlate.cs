@@ -58,7 +58,7 @@ namespace MomentConnectionsManager.Services
             stringFormat.Alignment = StringAlignment.Center;
 
             // Set Brushes
-            SolidBrush blueBrush = new SolidBrush(Color.Yellow);
+            SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush elasBeigeBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush elasBlueBrush = new SolidBrush(Color.SpringGreen);
             SolidBrush elasBlueBrush2 = new SolidBrush(Color.DarkTurquoise);
@@ -149,7 +149,7 @@ namespace MomentConnectionsManager.Services
             // beam so the beam covers its middle.
             if (_momentConnectionsModel.Geometry.DoublerPlateThickness > 0) //IIIa detailing 
             {
-                gr.FillRectangle(blueBrush, doublerPlate);
+                gr.FillRectangle(yellowBrush, doublerPlate);
                 gr.DrawRectangle(p, doublerPlate);
             }
 
@@ -157,9 +157,9 @@ namespace MomentConnectionsManager.Services
             // are drawn before the beam so its outline stays on top.
             if (_momentConnectionsModel.Geometry.ContinuityPlates == "y")
             {
-                gr.FillRectangle(blueBrush, topStiff);
+                gr.FillRectangle(yellowBrush, topStiff);
                 gr.DrawRectangle(p, topStiff);
-                gr.FillRectangle(blueBrush, bottomStiff);
+                gr.FillRectangle(yellowBrush, bottomStiff);
                 gr.DrawRectangle(p, bottomStiff);
             }
 
@@ -167,7 +167,7 @@ namespace MomentConnectionsManager.Services
             gr.FillRectangle(elasBlueBrush, beamWeb);
             gr.DrawRectangle(p, beamFrontFlange);
             gr.DrawRectangle(p, beamWeb);
-            gr.FillRectangle(blueBrush, endPlate);
+            gr.FillRectangle(yellowBrush, endPlate);
             gr.DrawRectangle(p, endPlate);
 
             // The 4E plate has no stiffeners, so the stiffener, its dimension and its label are
@@ -177,11 +177,11 @@ namespace MomentConnectionsManager.Services
                 // In the path-type bytes, 0 starts the figure and each 1 adds a straight line to
                 // the next point.
                 using GraphicsPath nubPath = new(nub_shape, new byte[] { 0, 1, 1, 1, 1, 1 });
-                gr.FillPath(blueBrush, nubPath);
+                gr.FillPath(yellowBrush, nubPath);
                 gr.DrawPath(p, nubPath);
 
                 using GraphicsPath nubBotPath = new(nub_bot_shape, new byte[] { 0, 1, 1, 1, 1, 1 });
-                gr.FillPath(blueBrush, nubBotPath);
+                gr.FillPath(yellowBrush, nubBotPath);
                 gr.DrawPath(p, nubBotPath);
 
                 gr.DrawLine(p, endPlate.Right, endPlate.Bottom + 2, endPlate.Right, endPlate.Bottom + 13);
@@ -309,7 +309,7 @@ namespace MomentConnectionsManager.Services
             gr.Dispose();
             p.Dispose();
             f.Dispose();
-            blueBrush.Dispose();
+            yellowBrush.Dispose();
             elasBeigeBrush.Dispose();
             boltBrush.Dispose();
             f_small.Dispose();

@@ -42,8 +42,8 @@ namespace MomentConnectionsManager.Services
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush pad = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush newMaterialBrushSPR = new SolidBrush(Color.SpringGreen);
-            SolidBrush maroon = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush green = new SolidBrush(Color.Turquoise);
+            SolidBrush darkTurquoiseBrush = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush turquoiseBrush = new SolidBrush(Color.Turquoise);
             SolidBrush red_bmp = new SolidBrush(Color.Red);
             SolidBrush whiteSmoke = new SolidBrush(Color.WhiteSmoke);
             // X of the support face where the beam begins. Every support shape is placed to the
@@ -92,8 +92,8 @@ namespace MomentConnectionsManager.Services
             // A column-web support is filled before the beam, so the beam is painted over it.
             if (_momentConnectionsModel.Geometry.SupportType == "Column-Web")
             {
-                graph.FillRectangle(green, prevMemberFlange);
-                graph.FillRectangle(maroon, prevMemberWebFromFlange);
+                graph.FillRectangle(turquoiseBrush, prevMemberFlange);
+                graph.FillRectangle(darkTurquoiseBrush, prevMemberWebFromFlange);
                 graph.DrawRectangle(blackThin, prevMemberFlange);
                 graph.DrawRectangle(blackThin, prevMemberWebFromFlange);
             }
@@ -122,14 +122,14 @@ namespace MomentConnectionsManager.Services
             // near the face.
             if (_momentConnectionsModel.Geometry.SupportType == "Column-Flange")
             {
-                graph.FillRectangle(maroon, prevMember);
-                graph.FillRectangle(green, prevMemberWeb);
+                graph.FillRectangle(darkTurquoiseBrush, prevMember);
+                graph.FillRectangle(turquoiseBrush, prevMemberWeb);
                 graph.DrawRectangle(blackThin, prevMember);
                 graph.DrawRectangle(blackThin, prevMemberWeb);
             }
             else if (_momentConnectionsModel.Geometry.SupportType == "Beam-Web")
             {
-                graph.FillPath(maroon, supportWebPath);
+                graph.FillPath(darkTurquoiseBrush, supportWebPath);
                 graph.DrawPath(blackThin, supportWebPath);
             }
             graph.TranslateTransform(0, Convert.ToInt16(_momentConnectionsModel.Geometry.BoltVerticalSpacing * scaleFactor));
@@ -168,8 +168,8 @@ namespace MomentConnectionsManager.Services
             red_bmp.Dispose();
             layout.Dispose();
             newMaterialBrushSPR.Dispose();
-            maroon.Dispose();
-            green.Dispose();
+            darkTurquoiseBrush.Dispose();
+            turquoiseBrush.Dispose();
             whiteSmoke.Dispose();
             supportWebPath.Dispose();
             return image;

@@ -33,7 +33,7 @@ namespace MomentConnectionsManager.Services
             Pen penBlack1 = new Pen(Color.Black, 1);
             Pen penRed = new Pen(Color.Red, 2);
 
-            Font arialFont = new Font("Microsoft Sans Serif", 8);
+            Font sansSerifFont = new Font("Microsoft Sans Serif", 8);
 
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush springGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
@@ -139,7 +139,7 @@ namespace MomentConnectionsManager.Services
                 // line.
                 _graphics.DrawLine(penBlack1, FlangePlateTop.Right - Convert.ToInt16(10 * scalingFactor) - 3, (FlangePlateTop.Top - 16) + 4 + 3, (FlangePlateTop.Right - Convert.ToInt16(10 * scalingFactor)) + 3, (FlangePlateTop.Top - 16) + 4 - 3);
                 _graphics.DrawLine(penBlack1, FlangePlateTop.Right - 3, (FlangePlateTop.Top - 16) + 4 + 3, (FlangePlateTop.Right) + 3, (FlangePlateTop.Top - 16) + 4 - 3);
-                _graphics.DrawString("Edge", arialFont, Brushes.Black, (FlangePlateTop.Right + 5), (FlangePlateTop.Top - 20));
+                _graphics.DrawString("Edge", sansSerifFont, Brushes.Black, (FlangePlateTop.Right + 5), (FlangePlateTop.Top - 20));
             }
 
 
@@ -178,7 +178,7 @@ namespace MomentConnectionsManager.Services
             // reference line, and "w" is the weld size.
             _graphics.DrawLine(penBlack1, WeldTopWeb.Left - 45, WeldTopWeb.Bottom, WeldTopWeb.Left - 45, WeldTopWeb.Bottom + 10);
             _graphics.DrawLine(penBlack1, WeldTopWeb.Left - 35, WeldTopWeb.Bottom, WeldTopWeb.Left - 45, WeldTopWeb.Bottom + 10);
-            _graphics.DrawString("w", arialFont, Brushes.Black, WeldTopWeb.Left - 60, WeldTopWeb.Bottom);
+            _graphics.DrawString("w", sansSerifFont, Brushes.Black, WeldTopWeb.Left - 60, WeldTopWeb.Bottom);
 
             // This second leader reuses the first leader's coordinates moved by (15, 22). Edits to
             // the first leader's offsets do not carry over here automatically.
@@ -190,8 +190,8 @@ namespace MomentConnectionsManager.Services
             _graphics.DrawLine(penBlack1, WeldTopWeb.Left - 2 - 4, (WeldTopWeb.Bottom - 20) + 6, (WeldTopWeb.Left - 2) - 7, (WeldTopWeb.Bottom - 20) + 3);
             _graphics.DrawLine(penBlack1, WeldTopWeb.Left - 45 - 10, WeldTopWeb.Bottom + 10, WeldTopWeb.Left - 45 - 10, WeldTopWeb.Bottom + 10 + 10);
             _graphics.DrawLine(penBlack1, WeldTopWeb.Left - 35 - 10, WeldTopWeb.Bottom + 10, WeldTopWeb.Left - 45 - 10, WeldTopWeb.Bottom + 10 + 10);
-            _graphics.DrawString("w", arialFont, Brushes.Black, WeldTopWeb.Left - 70, WeldTopWeb.Bottom + 10);
-            _graphics.DrawString("k", arialFont, Brushes.Black, WeldTopWeb.Left - 42, WeldTopWeb.Bottom + 10);
+            _graphics.DrawString("w", sansSerifFont, Brushes.Black, WeldTopWeb.Left - 70, WeldTopWeb.Bottom + 10);
+            _graphics.DrawString("k", sansSerifFont, Brushes.Black, WeldTopWeb.Left - 42, WeldTopWeb.Bottom + 10);
             _graphics.ResetTransform();
 
             // This leader points to the weld's top corner and places the symbol above the weld.
@@ -203,8 +203,8 @@ namespace MomentConnectionsManager.Services
             _graphics.DrawLine(penBlack1, WeldTopWeb.Left + 5 - 4, (WeldTopWeb.Top - 2) - 7, (WeldTopWeb.Left + 5) - 7, (WeldTopWeb.Top - 2) - 4);
             _graphics.DrawLine(penBlack1, WeldTopWeb.Left - 45, WeldTopWeb.Top - 20, WeldTopWeb.Left - 45, (WeldTopWeb.Top - 20) + 10);
             _graphics.DrawLine(penBlack1, WeldTopWeb.Left - 35, WeldTopWeb.Top - 20, WeldTopWeb.Left - 45, (WeldTopWeb.Top - 20) + 10);
-            _graphics.DrawString("w", arialFont, Brushes.Black, WeldTopWeb.Left - 60, (WeldTopWeb.Top - 20) + 1);
-            _graphics.DrawString("2w", arialFont, Brushes.Black, WeldTopWeb.Left - 34, (WeldTopWeb.Top - 20) + 1);
+            _graphics.DrawString("w", sansSerifFont, Brushes.Black, WeldTopWeb.Left - 60, (WeldTopWeb.Top - 20) + 1);
+            _graphics.DrawString("2w", sansSerifFont, Brushes.Black, WeldTopWeb.Left - 34, (WeldTopWeb.Top - 20) + 1);
 
             // The bitmap stays valid after its Graphics is disposed, so it can be returned.
             _graphics.Dispose();
@@ -212,7 +212,7 @@ namespace MomentConnectionsManager.Services
             // Free the memory used by the pen
             penBlack1.Dispose();
             penRed.Dispose();
-            arialFont.Dispose();
+            sansSerifFont.Dispose();
             yellowBrush.Dispose();
             springGreenBrush.Dispose();
             redBrush.Dispose();
@@ -240,7 +240,7 @@ namespace MomentConnectionsManager.Services
             Pen penBlack1 = new Pen(Color.Black, 1);
             Pen penRed = new Pen(Color.Red, 2);
 
-            Font arialFont = new Font("Microsoft Sans Serif", 8);
+            Font sansSerifFont = new Font("Microsoft Sans Serif", 8);
 
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush springGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
@@ -311,7 +311,7 @@ namespace MomentConnectionsManager.Services
                 _graphics.DrawLine(penBlack1, FlangePlateTop.Right - Convert.ToInt16(10 * scalingFactor) - 4, (FlangePlateTop.Top - 16) + 4, (FlangePlateTop.Right + 4), (FlangePlateTop.Top - 16) + 4);
                 _graphics.DrawLine(penBlack1, FlangePlateTop.Right - Convert.ToInt16(10 * scalingFactor) - 3, (FlangePlateTop.Top - 16) + 4 + 3, (FlangePlateTop.Right - Convert.ToInt16(10 * scalingFactor)) + 3, (FlangePlateTop.Top - 16) + 4 - 3);
                 _graphics.DrawLine(penBlack1, FlangePlateTop.Right - 3, (FlangePlateTop.Top - 16) + 4 + 3, (FlangePlateTop.Right) + 3, (FlangePlateTop.Top - 16) + 4 - 3);
-                _graphics.DrawString("Edge", arialFont, Brushes.Black, (FlangePlateTop.Right + 5), (FlangePlateTop.Top - 20));
+                _graphics.DrawString("Edge", sansSerifFont, Brushes.Black, (FlangePlateTop.Right + 5), (FlangePlateTop.Top - 20));
             }
 
 
@@ -337,7 +337,7 @@ namespace MomentConnectionsManager.Services
             _graphics.DrawLine(penBlack1, WeldWeb.Left - 35 - 5, WeldWeb.Bottom, WeldWeb.Left - 45 - 5, WeldWeb.Bottom + 10);
             _graphics.DrawLine(penBlack1, WeldWeb.Left - 45 - 5, WeldWeb.Bottom, WeldWeb.Left - 45 - 5, WeldWeb.Bottom - 10);
             _graphics.DrawLine(penBlack1, WeldWeb.Left - 35 - 5, WeldWeb.Bottom, WeldWeb.Left - 45 - 5, WeldWeb.Bottom - 10);
-            _graphics.DrawString("w", arialFont, Brushes.Black, WeldWeb.Left - 60 - 5, WeldWeb.Bottom);
+            _graphics.DrawString("w", sansSerifFont, Brushes.Black, WeldWeb.Left - 60 - 5, WeldWeb.Bottom);
 
 
             _graphics.Dispose();
@@ -345,7 +345,7 @@ namespace MomentConnectionsManager.Services
             // Free the memory used by the pen
             penBlack1.Dispose();
             penRed.Dispose();
-            arialFont.Dispose();
+            sansSerifFont.Dispose();
             yellowBrush.Dispose();
             springGreenBrush.Dispose();
             redBrush.Dispose();
