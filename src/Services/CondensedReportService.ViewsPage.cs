@@ -31,10 +31,10 @@ namespace MomentConnectionsManager.Services
             int _graphImageHeight;
 
             // FRONT VIEW
-            _graphImageWidth = (int)System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Width * 1.0, 1);
+            _graphImageWidth = System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Width, 1);
             // Math.Max keeps each size at least 1, and the factor 1.0 draws the image at its pixel
             // size.
-            _graphImageHeight = (int)System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Height * 1.0, 1);
+            _graphImageHeight = System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Height, 1);
             e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage5, new Rectangle(130, 360, _graphImageWidth, _graphImageHeight), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage5.Width, _momentConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
             // The caption is centred under the image and 20 units below it. For a width of 300 and
             // a height of 200 it sits at x=280, y=580 before the shift. Convert.ToInt16 needs
@@ -48,8 +48,8 @@ namespace MomentConnectionsManager.Services
 
 
             // TOP VIEW
-            int _graphImageWidth1 = (int)System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Width * 1.0, 1);
-            int _graphImageHeight1 = (int)System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Height * 1.0, 1);
+            int _graphImageWidth1 = System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Width, 1);
+            int _graphImageHeight1 = System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Height, 1);
             e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage6, new Rectangle(490, 700, _graphImageWidth1, _graphImageHeight1), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage6.Width, _momentConnectionsModel.GraphImages.GraphImage6.Height), GraphicsUnit.Pixel);
             // This is an exact, case-sensitive match, so any other spelling gets the default
             // caption position.
@@ -63,8 +63,8 @@ namespace MomentConnectionsManager.Services
                 e.Graphics.DrawString("TOP VIEW", _fontHeading, Brushes.Black, 490 + Convert.ToInt16(_graphImageWidth1 / 2), Convert.ToInt16(700 + _graphImageHeight1 + 20), _stringFormatCenter);
             }
 
-            int _graphImageWidth2 = (int)System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Width * 1.0, 1);
-            int _graphImageHeight2 = (int)System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Height * 1.0, 1);
+            int _graphImageWidth2 = System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Width, 1);
+            int _graphImageHeight2 = System.Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Height, 1);
             // The fourth view is drawn without a caption.
             e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage7, new Rectangle(120, 700, _graphImageWidth2, _graphImageHeight2), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage7.Width, _momentConnectionsModel.GraphImages.GraphImage7.Height), GraphicsUnit.Pixel);
 

@@ -2473,8 +2473,8 @@ namespace MomentConnectionsManager.Services
 
                 // Image width and height are floored at 1 pixel so the destination rectangle is
                 // never empty.
-                int sizeX5 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Width * 1.0, 1);
-                int sizeY5 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Height * 1.0, 1);
+                int sizeX5 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Width, 1);
+                int sizeY5 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Height, 1);
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage5, new Rectangle(130, 360, sizeX5, sizeY5),
                     new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage5.Width,
                     _momentConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
@@ -2491,8 +2491,8 @@ namespace MomentConnectionsManager.Services
                 e.Graphics.DrawString("SIDE VIEW", myFont2,
                     Brushes.Black, 490 + Convert.ToInt16(sizeX5 / 2), Convert.ToInt16(360 + sizeY5 + 20), format);
 
-                int sizeX6 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Width * 1.0, 1);
-                int sizeY6 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Height * 1.0, 1);
+                int sizeX6 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Width, 1);
+                int sizeY6 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Height, 1);
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage6, new Rectangle(490, 700, sizeX6, sizeY6),
                     new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage6.Width,
                     _momentConnectionsModel.GraphImages.GraphImage6.Height), GraphicsUnit.Pixel);
@@ -2509,8 +2509,8 @@ namespace MomentConnectionsManager.Services
                         Brushes.Black, 490 + Convert.ToInt16(sizeX6 / 2), Convert.ToInt16(700 + sizeY6 + 20), format);
                 }
 
-                int sizeX7 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Width * 1.0, 1);
-                int sizeY7 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Height * 1.0, 1);
+                int sizeX7 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Width, 1);
+                int sizeY7 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Height, 1);
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage7, new Rectangle(120, 700, sizeX7, sizeY7),
                     new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage7.Width,
                     _momentConnectionsModel.GraphImages.GraphImage7.Height), GraphicsUnit.Pixel);

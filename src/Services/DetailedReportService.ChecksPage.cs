@@ -1070,8 +1070,8 @@ namespace MomentConnectionsManager.Services
 
                 // Drawn at native pixel size (scale 1). Math.Max keeps each side at least 1 so the
                 // rectangle never has zero width or height.
-                int width1 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Width * 1, 1);
-                int height1 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Height * 1, 1);
+                int width1 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Width, 1);
+                int height1 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Height, 1);
 
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage5, new Rectangle(130, 360, width1, height1), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage5.Width, _momentConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
                 // The caption is centred under its image, 20 units below the image's bottom edge.
@@ -1081,8 +1081,8 @@ namespace MomentConnectionsManager.Services
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, width1, height1), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage4.Width, _momentConnectionsModel.GraphImages.GraphImage4.Height), GraphicsUnit.Pixel);
                 e.Graphics.DrawString("SIDE VIEW", drawFontPictures, Brushes.Black, 490 +  Convert.ToInt16(width1 / 2), Convert.ToInt16(360 + height1 + 20), DrawFormat1);
 
-                int width2 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Width * 1, 1);
-                int height2 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Height * 1, 1);
+                int width2 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Width, 1);
+                int height2 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Height, 1);
 
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage6, new Rectangle(490, 700, width2, height2), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage6.Width, _momentConnectionsModel.GraphImages.GraphImage6.Height), GraphicsUnit.Pixel);
                 // For column-flange supports the top view caption is raised by 25 units.
@@ -1091,8 +1091,8 @@ namespace MomentConnectionsManager.Services
                 else
                     e.Graphics.DrawString("TOP VIEW", drawFontPictures, Brushes.Black, 490 + Convert.ToInt16(width2 / 2), Convert.ToInt16(700 + height2 + 20), DrawFormat1);
 
-                int width3 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Width * 1, 1);
-                int height3 = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Height * 1, 1);
+                int width3 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Width, 1);
+                int height3 = Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Height, 1);
 
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage7, new Rectangle(120, 700, width3, height3), new Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage7.Width, _momentConnectionsModel.GraphImages.GraphImage7.Height), GraphicsUnit.Pixel);
 

@@ -38,8 +38,8 @@ namespace MomentConnectionsManager.Services
                 e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
                 // Each size is held at 1 or more so the target rectangle is never empty. The image
                 // keeps its pixel size.
-                int useImage5Width = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Width * 1, 1);
-                int useImage5Height = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Height * 1, 1);
+                int useImage5Width = Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Width, 1);
+                int useImage5Height = Math.Max(_momentConnectionsModel.GraphImages.GraphImage5.Height, 1);
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage5, new System.Drawing.Rectangle(130, 360, useImage5Width, useImage5Height),
                        new System.Drawing.Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage5.Width, _momentConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
                 // Centres the caption under the image, 20 below its lower edge. For example, width
@@ -51,8 +51,8 @@ namespace MomentConnectionsManager.Services
                        new System.Drawing.Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage4.Width, _momentConnectionsModel.GraphImages.GraphImage4.Height), GraphicsUnit.Pixel);
                 e.Graphics.DrawString("SIDE VIEW", graphBoldFont, Brushes.Black, 490 + (Convert.ToInt16(useImage5Width / 2)), (Convert.ToInt16((360 + useImage5Height + 20))), strFormat);
 
-                int useImage6Width = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Width * 1, 1);
-                int useImage6Height = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Height * 1, 1);
+                int useImage6Width = Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Width, 1);
+                int useImage6Height = Math.Max(_momentConnectionsModel.GraphImages.GraphImage6.Height, 1);
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage6, new System.Drawing.Rectangle(490, 700, useImage6Width, useImage6Height),
                        new System.Drawing.Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage6.Width, _momentConnectionsModel.GraphImages.GraphImage6.Height), GraphicsUnit.Pixel);
                 // With a column-flange support the top-view caption sits 25 units higher.
@@ -64,8 +64,8 @@ namespace MomentConnectionsManager.Services
                 {
                     e.Graphics.DrawString("TOP VIEW", graphBoldFont, Brushes.Black, 490 + (Convert.ToInt16(useImage6Width / 2)), Convert.ToInt16((700 + useImage6Height + 20)), strFormat);
                 }
-                int useImage7Width = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Width * 1, 1);
-                int useImage7Height = (int)Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Height * 1, 1);
+                int useImage7Width = Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Width, 1);
+                int useImage7Height = Math.Max(_momentConnectionsModel.GraphImages.GraphImage7.Height, 1);
                 e.Graphics.DrawImage(_momentConnectionsModel.GraphImages.GraphImage7, new System.Drawing.Rectangle(120, 700, useImage7Width, useImage7Height),
                       new System.Drawing.Rectangle(0, 0, _momentConnectionsModel.GraphImages.GraphImage7.Width, _momentConnectionsModel.GraphImages.GraphImage7.Height), GraphicsUnit.Pixel);
             }

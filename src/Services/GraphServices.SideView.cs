@@ -100,7 +100,7 @@ namespace MomentConnectionsManager.Services
             Rectangle _WingsBeamOut = new Rectangle(_BeamLeftPos - Convert.ToInt16(_momentConnectionsModel.Properties.Tw_support / 2 * _Scale) - Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support / 2 * _Scale), _BeamCLPos - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * _Scale), Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support * _Scale), Convert.ToInt16(_momentConnectionsModel.Properties.Depth_support * _Scale));
 
             // dimensions of beam
-            Rectangle _Beam = new Rectangle(_BeamLeftPos + Convert.ToInt16(_momentConnectionsModel.Calculations.BeamSetback_Use * _Scale), _BeamCLPos - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * _Scale), Convert.ToInt16(300), Convert.ToInt16(_momentConnectionsModel.Properties.Depth * _Scale));
+            Rectangle _Beam = new Rectangle(_BeamLeftPos + Convert.ToInt16(_momentConnectionsModel.Calculations.BeamSetback_Use * _Scale), _BeamCLPos - Convert.ToInt16(_momentConnectionsModel.Properties.Depth / 2 * _Scale), 300, Convert.ToInt16(_momentConnectionsModel.Properties.Depth * _Scale));
 
             // Web strip of the beam: beam height minus one flange thickness top and bottom.
             // Painted over _BeamFlangeFill, it leaves only the flanges showing in that colour.

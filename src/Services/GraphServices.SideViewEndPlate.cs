@@ -80,7 +80,7 @@ namespace MomentConnectionsManager.Services
             // The beam is centred on startingy and is 300 px long. It therefore runs past the
             // right edge of the bitmap and reads as continuing.
             Rectangle beamFrontFlange = new Rectangle(startingx, startingy - Convert.ToInt16((_momentConnectionsModel.Properties.Depth / 2) * scale),
-                Convert.ToInt16(300),
+                300,
                 Convert.ToInt16((_momentConnectionsModel.Properties.Depth) * scale));
             Rectangle beamWeb = new Rectangle(beamFrontFlange.Left,
                 beamFrontFlange.Top + Convert.ToInt16((_momentConnectionsModel.Properties.Tf) * scale),

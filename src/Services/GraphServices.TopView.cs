@@ -111,14 +111,14 @@ namespace MomentConnectionsManager.Services
                 t1 - System.Convert.ToInt16(_momentConnectionsModel.Properties.Tw_support / 2 * fact) - System.Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support / 2 * fact),
                 -2,
                 System.Convert.ToInt16(_momentConnectionsModel.Properties.Bf_support * fact),
-                System.Convert.ToInt16(250));
+                250);
 
             //Beam flange
             Rectangle SS_Support = new Rectangle(
                 t1 - System.Convert.ToInt16(_momentConnectionsModel.Properties.Tw_support * fact),
                 -2,
                 System.Convert.ToInt16(_momentConnectionsModel.Properties.Tw_support * fact),
-                System.Convert.ToInt16(250));
+                250);
 
             //Supported beam flange
             Rectangle SB = new Rectangle(

@@ -50,10 +50,10 @@ namespace MomentConnectionsManager.Services
             Rectangle CapPlate = new Rectangle(_Neg_Xpoint_BeamCenterLine - 28, _Neg_Ypoint, 56, Convert.ToInt16(100 * scalingFactor));
             // x = 61, y = 53, width 37, height 84, so the rectangle spans y 53..137. Every weld
             // leader below is positioned from this rectangle's edges.
-            Rectangle WeldTopWeb = new Rectangle(_Neg_Xpoint_BeamCenterLine - 39, _Neg_Ypoint + 13, Convert.ToInt32(37), Convert.ToInt16(65 * scalingFactor));
+            Rectangle WeldTopWeb = new Rectangle(_Neg_Xpoint_BeamCenterLine - 39, _Neg_Ypoint + 13, 37, Convert.ToInt16(65 * scalingFactor));
             // This shares the top weld's left edge and height but is 5 pixels narrower (32). Only
             // its outline is drawn, giving a second edge inside the yellow weld.
-            Rectangle WeldBottomWeb = new Rectangle(_Neg_Xpoint_BeamCenterLine - 39, WeldTopWeb.Top, Convert.ToInt32(32), Convert.ToInt16(65 * scalingFactor));
+            Rectangle WeldBottomWeb = new Rectangle(_Neg_Xpoint_BeamCenterLine - 39, WeldTopWeb.Top, 32, Convert.ToInt16(65 * scalingFactor));
             // At 1.3 this gives x = 72, y = 40 - 9 = 31, width 56, height 9. The plate therefore
             // sits directly on top of CapPlate.
             Rectangle FlangePlateTop = new Rectangle((_Neg_Xpoint_BeamCenterLine - CapPlate.Width / 2), CapPlate.Top - Convert.ToInt16(7 * scalingFactor), CapPlate.Width, Convert.ToInt16(7 * scalingFactor));
@@ -256,7 +256,7 @@ namespace MomentConnectionsManager.Services
             Rectangle CapPlate = new Rectangle(_Neg_Xpoint_BeamCenterLine - 24, _Neg_Ypoint, 48, Convert.ToInt16(100 * scalingFactor));
             // x 91..96, y 53..137. Because the web runs from x 98 to x 102, this weld sits just
             // left of the web.
-            Rectangle WeldWeb = new Rectangle(_Neg_Xpoint_BeamCenterLine - 9, _Neg_Ypoint + 13, Convert.ToInt32(5), Convert.ToInt16(65 * scalingFactor));
+            Rectangle WeldWeb = new Rectangle(_Neg_Xpoint_BeamCenterLine - 9, _Neg_Ypoint + 13, 5, Convert.ToInt16(65 * scalingFactor));
             Rectangle FlangePlateTop = new Rectangle((_Neg_Xpoint_BeamCenterLine - CapPlate.Width / 2), CapPlate.Top - Convert.ToInt16(7 * scalingFactor), CapPlate.Width, Convert.ToInt16(7 * scalingFactor));
             Rectangle FlangePlateBottom = new Rectangle((_Neg_Xpoint_BeamCenterLine - CapPlate.Width / 2), CapPlate.Bottom, CapPlate.Width, Convert.ToInt16(7 * scalingFactor));
             // With the narrower plate, this gives x = 124 - 3 = 121. The later shifts of -13 and
